@@ -1,0 +1,8 @@
+using Entitas.VisualDebugging.Unity;
+
+/// <summary>
+/// Marker view type for the game menu.
+/// </summary>
+public class GameMenuView : UnityView
+{
+}

@@ -1,0 +1,12 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// Any listener is notified when a level-start request is added.
+/// </summary>
+[Input]
+[Event(EventTarget.Any, EventType.Added, 0)]
+public class StartLevelComponent : IComponent {
+
+    public int Value;
+}

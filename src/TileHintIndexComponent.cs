@@ -1,0 +1,11 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+/// <summary>
+/// Self events on add and remove let a tile view clear its hint.
+/// </summary>
+[Event(EventTarget.Self), Event(EventTarget.Self, EventType.Removed)]
+public sealed class TileHintIndexComponent : IComponent
+{
+  public int Value;
+}

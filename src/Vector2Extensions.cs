@@ -1,0 +1,36 @@
+using UnityEngine;
+
+public static class Vector2Extensions
+{
+    /// <summary>
+    /// This is a 90° counter-clockwise turn: (1,0) becomes (0,1).
+    /// </summary>
+    public static Vector2 RotateCCW(this Vector2 v)
+    {
+        v = new Vector2(-v.y, v.x);
+        return v;
+    }
+
+    public static Vector2 RotateCW(this Vector2 v)
+    {
+        // This is a 90° clockwise turn: (1,0) becomes (0,-1).
+        v =  new Vector2(v.y, -v.x);
+        return v;
+    }
+
+    /// <summary>
+    /// Standard 2D rotation matrix. Positive degrees turn counter-clockwise, so 90° maps (1,0) to
+    /// about (0,1).
+    /// </summary>
+    public static Vector2 Rotate(this Vector2 v, float degrees) {
+        float s = Mathf.Sin(degrees * Mathf.Deg2Rad);
+        float c = Mathf.Cos(degrees * Mathf.Deg2Rad);
+        
+        float tx = v.x;
+        float ty = v.y;
+        v.x = (c * tx) - (s * ty);
+        v.y = (s * tx) + (c * ty);
+        
+        return v;
+    }
+}

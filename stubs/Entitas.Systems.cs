@@ -1,0 +1,187 @@
+// Stand-in for the Entitas ECS framework: systems, reactive systems and the Systems container.
+using System.Collections.Generic;
+
+namespace Entitas {
+
+    public interface ISystem {
+    }
+
+    public interface IInitializeSystem : ISystem {
+        void Initialize();
+    }
+
+    public interface IExecuteSystem : ISystem {
+        void Execute();
+    }
+
+    public interface ICleanupSystem : ISystem {
+        void Cleanup();
+    }
+
+    public interface ITearDownSystem : ISystem {
+        void TearDown();
+    }
+
+    public interface IReactiveSystem : IExecuteSystem {
+        void Activate();
+        void Deactivate();
+        void Clear();
+    }
+
+    /// <summary>
+    /// Execute takes what the collector gathered since the last run, keeps the entities that pass
+    /// Filter, clears the collector, and passes them on; it does nothing when nothing passed.
+    /// </summary>
+    public abstract class ReactiveSystem<TEntity> : IReactiveSystem where TEntity : class, IEntity {
+
+        readonly ICollector<TEntity> _collector;
+        readonly List<TEntity> _buffer = new List<TEntity>();
+
+        protected ReactiveSystem(IContext<TEntity> context) {
+            _collector = GetTrigger(context);
+        }
+
+        protected ReactiveSystem(ICollector<TEntity> collector) {
+            _collector = collector;
+        }
+
+        protected abstract ICollector<TEntity> GetTrigger(IContext<TEntity> context);
+        protected abstract bool Filter(TEntity entity);
+        protected abstract void Execute(List<TEntity> entities);
+
+        public void Activate() {
+            _collector.Activate();
+        }
+
+        public void Deactivate() {
+            _collector.Deactivate();
+        }
+
+        public void Clear() {
+            _collector.ClearCollectedEntities();
+        }
+
+        public void Execute() {
+            if (_collector.count == 0) {
+                return;
+            }
+            foreach (var entity in _collector.collectedEntities) {
+                if (Filter(entity)) {
+                    entity.Retain(this);
+                    _buffer.Add(entity);
+                }
+            }
+            _collector.ClearCollectedEntities();
+
+            if (_buffer.Count == 0) {
+                return;
+            }
+            try {
+                Execute(_buffer);
+            } finally {
+                foreach (var entity in _buffer) {
+                    entity.Release(this);
+                }
+                _buffer.Clear();
+            }
+        }
+
+        public override string ToString() {
+            return "ReactiveSystem(" + GetType().Name + ")";
+        }
+    }
+
+    /// <summary>
+    /// Runs its systems in the order they were added; a Systems can hold other Systems.
+    /// </summary>
+    public class Systems : IInitializeSystem, IExecuteSystem, ICleanupSystem, ITearDownSystem {
+
+        protected readonly List<IInitializeSystem> _initializeSystems = new List<IInitializeSystem>();
+        protected readonly List<IExecuteSystem> _executeSystems = new List<IExecuteSystem>();
+        protected readonly List<ICleanupSystem> _cleanupSystems = new List<ICleanupSystem>();
+        protected readonly List<ITearDownSystem> _tearDownSystems = new List<ITearDownSystem>();
+
+        public virtual Systems Add(ISystem system) {
+            var initializeSystem = system as IInitializeSystem;
+            if (initializeSystem != null) {
+                _initializeSystems.Add(initializeSystem);
+            }
+            var executeSystem = system as IExecuteSystem;
+            if (executeSystem != null) {
+                _executeSystems.Add(executeSystem);
+            }
+            var cleanupSystem = system as ICleanupSystem;
+            if (cleanupSystem != null) {
+                _cleanupSystems.Add(cleanupSystem);
+            }
+            var tearDownSystem = system as ITearDownSystem;
+            if (tearDownSystem != null) {
+                _tearDownSystems.Add(tearDownSystem);
+            }
+            return this;
+        }
+
+        public virtual void Initialize() {
+            for (int i = 0; i < _initializeSystems.Count; i++) {
+                _initializeSystems[i].Initialize();
+            }
+        }
+
+        public virtual void Execute() {
+            for (int i = 0; i < _executeSystems.Count; i++) {
+                _executeSystems[i].Execute();
+            }
+        }
+
+        public virtual void Cleanup() {
+            for (int i = 0; i < _cleanupSystems.Count; i++) {
+                _cleanupSystems[i].Cleanup();
+            }
+        }
+
+        public virtual void TearDown() {
+            for (int i = 0; i < _tearDownSystems.Count; i++) {
+                _tearDownSystems[i].TearDown();
+            }
+        }
+
+        public void ActivateReactiveSystems() {
+            foreach (var system in _executeSystems) {
+                var reactiveSystem = system as IReactiveSystem;
+                if (reactiveSystem != null) {
+                    reactiveSystem.Activate();
+                }
+                var nested = system as Systems;
+                if (nested != null) {
+                    nested.ActivateReactiveSystems();
+                }
+            }
+        }
+
+        public void DeactivateReactiveSystems() {
+            foreach (var system in _executeSystems) {
+                var reactiveSystem = system as IReactiveSystem;
+                if (reactiveSystem != null) {
+                    reactiveSystem.Deactivate();
+                }
+                var nested = system as Systems;
+                if (nested != null) {
+                    nested.DeactivateReactiveSystems();
+                }
+            }
+        }
+
+        public void ClearReactiveSystems() {
+            foreach (var system in _executeSystems) {
+                var reactiveSystem = system as IReactiveSystem;
+                if (reactiveSystem != null) {
+                    reactiveSystem.Clear();
+                }
+                var nested = system as Systems;
+                if (nested != null) {
+                    nested.ClearReactiveSystems();
+                }
+            }
+        }
+    }
+}

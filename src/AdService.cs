@@ -22,6 +22,7 @@ public class AdService : IAnyAppInitializedListener, IAnyAppPausedListener, IAny
         // first-tier gap.
         _contexts.app.SetLastInterstitial(TimeService.UtcNow);
         _contexts.app.SetSkippedInterstitial(0);
+        _contexts.app.SetInterstitialsSeen(0);
         
         var adEntity = contexts.app.CreateEntity();
         adEntity.AddAnyAppInitializedListener(this);
@@ -92,6 +93,11 @@ public class AdService : IAnyAppInitializedListener, IAnyAppPausedListener, IAny
                 _contexts.app.mainThreadDispatcher.Value.Queue(() =>
                 {
                     _logger.Debug("ForceShowInterstitial - onComplete");
+                    if (success)
+                    {
+                        _contexts.app.ReplaceInterstitialsSeen(_contexts.app.interstitialsSeen.Value + 1);
+                    }
+
                     SetLoadingAdComplete();
                     onComplete?.Invoke();
                 });
@@ -105,7 +111,7 @@ public class AdService : IAnyAppInitializedListener, IAnyAppPausedListener, IAny
         }
     }
     
-    public void ShowInterstitial(string trigger, Action onComplete)
+    public void ShowInterstitial(string trigger, Action onComplete = null)
     {
         if (!_contexts.app.areAdsDisabled)
         {
@@ -133,6 +139,7 @@ public class AdService : IAnyAppInitializedListener, IAnyAppPausedListener, IAny
                                 {
                                     _contexts.app.ReplaceLastInterstitial(TimeService.UtcNow);
                                     _contexts.app.ReplaceSkippedInterstitial(0);
+                                    _contexts.app.ReplaceInterstitialsSeen(_contexts.app.interstitialsSeen.Value + 1);
                                 }
 
                                 SetLoadingAdComplete();
@@ -159,7 +166,7 @@ public class AdService : IAnyAppInitializedListener, IAnyAppPausedListener, IAny
     /// <summary>
     /// Rewarded videos are shown even when ads are disabled.
     /// </summary>
-    public void ShowRewardedVideo(string trigger, Action<bool> onRewardedVideo, Action onRewardedVideoFailed)
+    public void ShowRewardedVideo(string trigger, Action<bool> onRewardedVideo = null, Action onRewardedVideoFailed = null)
     {
         _logger.Debug("ShowRewardedVideo");
         SetLoadingAd();

@@ -19,10 +19,8 @@ public class CheatsController : MonoBehaviour
     {
         if (_contexts.game.hasCurrentLevel)
         {
-            if (Input.mouseScrollDelta.y > 0)
+            if (Input.mouseScrollDelta.y > 0 && _contexts.game.currentLevel.Value + 1 < _contexts.game.levelsConfig.Value.Length)
             {
-                // Nothing here checks the upper bound, so scrolling up from the last level asks
-                // for an index past the end.
                 _contexts.input.CreateEntity().AddStartLevel(_contexts.game.currentLevel.Value + 1);
             }
             else if (Input.mouseScrollDelta.y < 0 && _contexts.game.currentLevel.Value > 0)

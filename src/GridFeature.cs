@@ -1,11 +1,13 @@
 using Entitas;
 
 /// <summary>
-/// Registers no systems.
+/// Registers the fold system, then the tile check that reacts to the folds.
 /// </summary>
 public class GridFeature : Feature
 {
     public GridFeature(Contexts contexts)
     {
+        Add(new FoldSystem(contexts));
+        Add(new CompleteTileSystem(contexts));
     }
 }

@@ -53,6 +53,8 @@ public class LevelCompleteSystem : ReactiveSystem<GameEntity>
         TrackingService.Instance.TrackLevelComplete(_contexts.game.currentLevel.Value);
         // The hint for this level is switched off once it is solved.
         SavegameService.Instance.SetHintEnable(_contexts.game.currentLevel.Value, false);
+        if (SavegameService.Instance.HighestLevel < _contexts.game.currentLevel.Value + 1)
+            SavegameService.Instance.HighestLevel = _contexts.game.currentLevel.Value + 1;
         
         // A short delay so the sound and haptic follow the final fold visually.
         DOVirtual.DelayedCall(0.1f, () =>

@@ -15,6 +15,9 @@ public class ToggleMainMenuSystem : ReactiveSystem<GameEntity>, IInitializeSyste
     UpdateMainMenuVisible();
   }
 
+  protected override ICollector<GameEntity> GetTrigger(IContext<GameEntity> context)
+    => context.CreateCollector(GameMatcher.CurrentLevel.AddedOrRemoved(), GameMatcher.Pause.AddedOrRemoved());
+
   protected override bool Filter(GameEntity entity) => true;
 
   protected override void Execute(List<GameEntity> entities) {

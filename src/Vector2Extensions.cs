@@ -33,4 +33,10 @@ public static class Vector2Extensions
         
         return v;
     }
+
+    public static Vector2Int ToVector2Int(this Vector2 v)
+    {
+        // Rounds each axis to the nearest whole number; halves go to the even one.
+        return new Vector2Int(Mathf.RoundToInt(v.x), Mathf.RoundToInt(v.y));
+    }
 }

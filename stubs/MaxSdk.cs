@@ -31,6 +31,8 @@ public static class MaxSdkCallbacks
         public static event Action<string, MaxSdkBase.AdInfo> OnAdHiddenEvent;
         public static event Action<string, MaxSdkBase.ErrorInfo, MaxSdkBase.AdInfo> OnAdDisplayFailedEvent;
 
+        internal static void Reset() { OnAdLoadedEvent = OnAdHiddenEvent = null; OnAdDisplayFailedEvent = null; }
+
         internal static void RaiseLoaded(string id, MaxSdkBase.AdInfo info) => OnAdLoadedEvent?.Invoke(id, info);
         internal static void RaiseHidden(string id, MaxSdkBase.AdInfo info) => OnAdHiddenEvent?.Invoke(id, info);
 
@@ -44,6 +46,8 @@ public static class MaxSdkCallbacks
         public static event Action<string, MaxSdkBase.AdInfo> OnAdHiddenEvent;
         public static event Action<string, MaxSdkBase.ErrorInfo, MaxSdkBase.AdInfo> OnAdDisplayFailedEvent;
         public static event Action<string, MaxSdk.Reward, MaxSdkBase.AdInfo> OnAdReceivedRewardEvent;
+
+        internal static void Reset() { OnAdLoadedEvent = OnAdHiddenEvent = null; OnAdDisplayFailedEvent = null; OnAdReceivedRewardEvent = null; }
 
         internal static void RaiseLoaded(string id, MaxSdkBase.AdInfo info) => OnAdLoadedEvent?.Invoke(id, info);
         internal static void RaiseHidden(string id, MaxSdkBase.AdInfo info) => OnAdHiddenEvent?.Invoke(id, info);
@@ -137,6 +141,16 @@ public static class MaxSdk
             Debug.Log("MAX: banner " + adUnitId + " destroyed");
         else
             Debug.Log("MAX: banner " + adUnitId + " was not created, nothing to destroy");
+    }
+
+    // A new player run starts with no ads, banners or listeners.
+    internal static void Reset()
+    {
+        _ready.Clear();
+        _loading.Clear();
+        _banners.Clear();
+        MaxSdkCallbacks.Interstitial.Reset();
+        MaxSdkCallbacks.Rewarded.Reset();
     }
 
     static string Key(string kind, string adUnitId) => kind + "/" + adUnitId;

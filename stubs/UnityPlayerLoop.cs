@@ -95,6 +95,7 @@ namespace UnityEngine
             Resources.Clear();
             SceneManagement.SceneManager.Reset();
             DG.Tweening.DOTween.Clear();
+            MaxSdk.Reset();
         }
 
         internal static void Register(GameObject gameObject) => _gameObjects.Add(gameObject);

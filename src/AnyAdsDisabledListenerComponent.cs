@@ -1,0 +1,3 @@
+public sealed class AnyAdsDisabledListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyAdsDisabledListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class AnyAdsDisabledRemovedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyAdsDisabledRemovedListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class AnyAllScenesPreloadedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyAllScenesPreloadedListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class AnyAllServicesInitializedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyAllServicesInitializedListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class AnyAppInitializedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyAppInitializedListener> value;
+}

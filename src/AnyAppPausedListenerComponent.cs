@@ -1,0 +1,3 @@
+public sealed class AnyAppPausedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyAppPausedListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class AnyAsyncLoadingListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyAsyncLoadingListener> value;
+}

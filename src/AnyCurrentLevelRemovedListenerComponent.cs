@@ -1,0 +1,3 @@
+public sealed class AnyCurrentLevelRemovedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyCurrentLevelRemovedListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class AnyGridSizeListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyGridSizeListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class AnyLevelFailedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyLevelFailedListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class AnyLevelStepsListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyLevelStepsListener> value;
+}

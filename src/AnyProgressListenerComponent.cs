@@ -1,0 +1,3 @@
+public sealed class AnyProgressListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyProgressListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class AnyRewardedVideoAvailableListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyRewardedVideoAvailableListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class AnyShowHintRemovedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyShowHintRemovedListener> value;
+}

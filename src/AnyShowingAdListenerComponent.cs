@@ -1,0 +1,3 @@
+public sealed class AnyShowingAdListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyShowingAdListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class AnyShowingAdRemovedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyShowingAdRemovedListener> value;
+}

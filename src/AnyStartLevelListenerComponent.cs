@@ -1,0 +1,3 @@
+public sealed class AnyStartLevelListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyStartLevelListener> value;
+}

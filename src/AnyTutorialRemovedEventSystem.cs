@@ -1,0 +1,32 @@
+public sealed class AnyTutorialRemovedEventSystem : Entitas.ReactiveSystem<GameEntity> {
+    private readonly Entitas.IGroup<GameEntity> _listeners;
+    private readonly System.Collections.Generic.List<GameEntity> _entityBuffer;
+    private readonly System.Collections.Generic.List<IAnyTutorialRemovedListener> _listenerBuffer;
+
+    public AnyTutorialRemovedEventSystem(Contexts contexts) : base((Entitas.IContext<GameEntity>)contexts.game) {
+        _listeners = contexts.game.GetGroup(GameMatcher.AnyTutorialRemovedListener);
+        _entityBuffer = new System.Collections.Generic.List<GameEntity>();
+        _listenerBuffer = new System.Collections.Generic.List<IAnyTutorialRemovedListener>();
+    }
+
+    protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
+        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Removed<GameEntity>(GameMatcher.Tutorial)});
+    }
+
+    protected override bool Filter(GameEntity entity) {
+        return !entity.isTutorial;
+    }
+
+    protected override void Execute(System.Collections.Generic.List<GameEntity> entities) {
+        foreach (var e in entities) {
+            foreach (var listenerEntity in _listeners.GetEntities(_entityBuffer)) {
+                _listenerBuffer.Clear();
+                _listenerBuffer.AddRange(listenerEntity.anyTutorialRemovedListener.value);
+
+                foreach (var listener in _listenerBuffer) {
+                    listener.OnAnyTutorialRemoved(e);
+                }
+            }
+        }
+    }
+}

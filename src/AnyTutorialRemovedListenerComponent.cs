@@ -1,0 +1,3 @@
+public sealed class AnyTutorialRemovedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyTutorialRemovedListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class AnyTutorialStepListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyTutorialStepListener> value;
+}

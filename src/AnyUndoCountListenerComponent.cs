@@ -1,0 +1,3 @@
+public sealed class AnyUndoCountListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyUndoCountListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class AnyVibrationEnabledListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyVibrationEnabledListener> value;
+}

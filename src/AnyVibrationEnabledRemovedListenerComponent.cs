@@ -1,0 +1,3 @@
+public sealed class AnyVibrationEnabledRemovedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAnyVibrationEnabledRemovedListener> value;
+}

@@ -1,0 +1,5 @@
+public sealed class AppAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+
+    public AppAttribute() : base("App") {
+    }
+}

@@ -1,0 +1,6 @@
+public sealed class AppCleanupSystems : Feature {
+
+    public AppCleanupSystems(Contexts contexts) {
+        Add(new DestroyDestroyedAppSystem(contexts));
+    }
+}

@@ -1,0 +1,3 @@
+public sealed class AppDestroyedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IAppDestroyedListener> value;
+}

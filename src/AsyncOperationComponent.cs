@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[App]
+public sealed class AsyncOperationComponent : IComponent {
+
+    public UnityEngine.AsyncOperation Value;
+}

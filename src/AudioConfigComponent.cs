@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Config, Unique]
+public sealed class AudioConfigComponent : IComponent {
+
+    public IAudioConfig value;
+}

@@ -1,0 +1,5 @@
+public sealed class ConfigAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+
+    public ConfigAttribute() : base("Config") {
+    }
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[App, Unique, Event(EventTarget.Any)]
+public sealed class ContinueWithGdprConsentComponent : IComponent {
+
+    public bool Value;
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[App]
+public sealed class FirebaseMessagingMessageComponent : IComponent {
+
+    public Firebase.Messaging.FirebaseMessage Value;
+}

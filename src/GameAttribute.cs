@@ -1,0 +1,5 @@
+public sealed class GameAttribute : Entitas.CodeGeneration.Attributes.ContextAttribute {
+
+    public GameAttribute() : base("Game") {
+    }
+}

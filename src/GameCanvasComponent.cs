@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Unique]
+public sealed class GameCanvasComponent : IComponent { }

@@ -1,0 +1,3 @@
+public sealed class GameDestroyedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IGameDestroyedListener> value;
+}

@@ -1,0 +1,7 @@
+public enum GdprConsent
+{
+    RequiresUserInput,
+    NotRequired,
+    OptIn,
+    OptOut
+}

@@ -1,0 +1,3 @@
+public sealed class GridPositionListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IGridPositionListener> value;
+}

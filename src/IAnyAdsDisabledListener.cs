@@ -1,0 +1,3 @@
+public interface IAnyAdsDisabledListener {
+    void OnAnyAdsDisabled(AppEntity entity);
+}

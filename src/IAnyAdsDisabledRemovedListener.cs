@@ -1,0 +1,3 @@
+public interface IAnyAdsDisabledRemovedListener {
+    void OnAnyAdsDisabledRemoved(AppEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IAnyAllScenesPreloadedListener {
+    void OnAnyAllScenesPreloaded(AppEntity entity);
+}

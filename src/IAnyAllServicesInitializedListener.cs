@@ -1,0 +1,3 @@
+public interface IAnyAllServicesInitializedListener {
+    void OnAnyAllServicesInitialized(AppEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IAnyAppInitializedListener {
+    void OnAnyAppInitialized(AppEntity entity);
+}

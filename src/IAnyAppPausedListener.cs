@@ -1,0 +1,3 @@
+public interface IAnyAppPausedListener {
+    void OnAnyAppPaused(AppEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IAnyAppPausedRemovedListener {
+    void OnAnyAppPausedRemoved(AppEntity entity);
+}

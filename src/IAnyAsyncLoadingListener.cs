@@ -1,0 +1,3 @@
+public interface IAnyAsyncLoadingListener {
+    void OnAnyAsyncLoading(AppEntity entity);
+}

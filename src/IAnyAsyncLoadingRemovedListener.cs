@@ -1,0 +1,3 @@
+public interface IAnyAsyncLoadingRemovedListener {
+    void OnAnyAsyncLoadingRemoved(AppEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IAnyContinueWithGdprConsentListener {
+    void OnAnyContinueWithGdprConsent(AppEntity entity, bool value);
+}

@@ -1,0 +1,3 @@
+public interface IAnyCurrentLevelListener {
+    void OnAnyCurrentLevel(GameEntity entity, int value);
+}

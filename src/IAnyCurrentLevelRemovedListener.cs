@@ -1,0 +1,3 @@
+public interface IAnyCurrentLevelRemovedListener {
+    void OnAnyCurrentLevelRemoved(GameEntity entity);
+}

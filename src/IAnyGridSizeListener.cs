@@ -1,0 +1,3 @@
+public interface IAnyGridSizeListener {
+    void OnAnyGridSize(GameEntity entity, UnityEngine.Vector2Int value);
+}

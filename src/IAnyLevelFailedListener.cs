@@ -1,0 +1,3 @@
+public interface IAnyLevelFailedListener {
+    void OnAnyLevelFailed(GameEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IAnyLevelFailedRemovedListener {
+    void OnAnyLevelFailedRemoved(GameEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IAnyLevelStepsListener {
+    void OnAnyLevelSteps(GameEntity entity, System.Collections.Generic.Stack<LevelStep> value);
+}

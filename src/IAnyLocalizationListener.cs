@@ -1,0 +1,3 @@
+public interface IAnyLocalizationListener {
+    void OnAnyLocalization(AppEntity entity, Localization value);
+}

@@ -1,0 +1,3 @@
+public interface IAnyPauseRemovedListener {
+    void OnAnyPauseRemoved(GameEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IAnyProgressListener {
+    void OnAnyProgress(AppEntity entity, float value);
+}

@@ -1,0 +1,3 @@
+public interface IAnyRewardedVideoAvailableListener {
+    void OnAnyRewardedVideoAvailable(AppEntity entity);
+}

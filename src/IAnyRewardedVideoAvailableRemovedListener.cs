@@ -1,0 +1,3 @@
+public interface IAnyRewardedVideoAvailableRemovedListener {
+    void OnAnyRewardedVideoAvailableRemoved(AppEntity entity);
+}

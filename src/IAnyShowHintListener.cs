@@ -1,0 +1,3 @@
+public interface IAnyShowHintListener {
+    void OnAnyShowHint(GameEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IAnyShowingAdListener {
+    void OnAnyShowingAd(AppEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface IAnyShowingAdRemovedListener {
+    void OnAnyShowingAdRemoved(AppEntity entity);
+}

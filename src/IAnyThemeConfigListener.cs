@@ -1,0 +1,3 @@
+public interface IAnyThemeConfigListener {
+    void OnAnyThemeConfig(ConfigEntity entity, IThemeConfig value);
+}

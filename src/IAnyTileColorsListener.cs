@@ -1,0 +1,3 @@
+public interface IAnyTileColorsListener {
+    void OnAnyTileColors(GameEntity entity, UnityEngine.Color[] value);
+}

@@ -1,0 +1,3 @@
+public interface IAnyTutorialListener {
+    void OnAnyTutorial(GameEntity entity);
+}

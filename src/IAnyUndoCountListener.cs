@@ -1,0 +1,3 @@
+public interface IAnyUndoCountListener {
+    void OnAnyUndoCount(GameEntity entity, int value);
+}

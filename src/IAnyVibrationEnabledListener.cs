@@ -1,0 +1,3 @@
+public interface IAnyVibrationEnabledListener {
+    void OnAnyVibrationEnabled(AppEntity entity);
+}

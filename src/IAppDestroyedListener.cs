@@ -1,0 +1,3 @@
+public interface IAppDestroyedListener {
+    void OnDestroyed(AppEntity entity);
+}

@@ -1,0 +1,10 @@
+using UnityEngine;
+
+public interface IAudioConfig
+{
+    AudioClip Sweep { get; }
+    AudioClip InvalidMove { get; }
+    AudioClip Impact { get; }
+    AudioClip LevelComplete { get; }
+    AudioClip LevelCompleteInitial { get; }
+}

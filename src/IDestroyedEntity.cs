@@ -1,0 +1,3 @@
+public interface IDestroyedEntity {
+    bool isDestroyed { get; set; }
+}

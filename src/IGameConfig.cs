@@ -1,0 +1,7 @@
+public interface IGameConfig
+{
+    int UndoRefillCount { get; }
+    int[] AdFreeSeconds { get; }
+    int AdFreeSkips { get; }
+    int AdFreeSkipsUntilTier { get; }
+}

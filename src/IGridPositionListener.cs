@@ -1,0 +1,3 @@
+public interface IGridPositionListener {
+    void OnGridPosition(GameEntity entity, UnityEngine.Vector2Int value);
+}

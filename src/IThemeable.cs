@@ -1,0 +1,6 @@
+public interface IThemeable
+{
+    bool IsThemeable { get; set; }
+
+    void OnThemeChanged(IThemeConfig themeConfig);
+}

@@ -1,0 +1,3 @@
+public interface ITileCompleteListener {
+    void OnTileComplete(GameEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface ITileFilledListener {
+    void OnTileFilled(GameEntity entity, int value);
+}

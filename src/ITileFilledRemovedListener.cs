@@ -1,0 +1,3 @@
+public interface ITileFilledRemovedListener {
+    void OnTileFilledRemoved(GameEntity entity);
+}

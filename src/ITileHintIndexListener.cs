@@ -1,0 +1,3 @@
+public interface ITileHintIndexListener {
+    void OnTileHintIndex(GameEntity entity, int value);
+}

@@ -1,0 +1,3 @@
+public interface ITileHintIndexRemovedListener {
+    void OnTileHintIndexRemoved(GameEntity entity);
+}

@@ -1,0 +1,3 @@
+public interface ITileListener {
+    void OnTile(GameEntity entity, int value);
+}

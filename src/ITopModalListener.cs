@@ -1,0 +1,3 @@
+public interface ITopModalListener {
+    void OnTopModal(GameEntity entity);
+}

@@ -1,0 +1,16 @@
+public sealed class InputContext : Entitas.Context<InputEntity> {
+
+    public InputContext()
+        : base(
+            InputComponentsLookup.TotalComponents,
+            0,
+            new Entitas.ContextInfo(
+                "Input",
+                InputComponentsLookup.componentNames,
+                InputComponentsLookup.componentTypes
+            ),
+            (entity) => new Entitas.SafeAERC(entity),
+            () => new InputEntity()
+        ) {
+    }
+}

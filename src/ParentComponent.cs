@@ -1,0 +1,6 @@
+using Entitas;
+
+public sealed class ParentComponent : IComponent {
+
+    public GameEntity Value;
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Event(EventTarget.Self)]
+public sealed class Position3Component : IComponent {
+
+    public UnityEngine.Vector3 Value;
+}

@@ -1,0 +1,5 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[App]
+public sealed class TapticSelectionFeedbackComponent : IComponent { }

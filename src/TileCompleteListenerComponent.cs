@@ -1,0 +1,3 @@
+public sealed class TileCompleteListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<ITileCompleteListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class TileFilledListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<ITileFilledListener> value;
+}

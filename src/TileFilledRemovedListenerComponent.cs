@@ -1,0 +1,3 @@
+public sealed class TileFilledRemovedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<ITileFilledRemovedListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class TileHintIndexListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<ITileHintIndexListener> value;
+}

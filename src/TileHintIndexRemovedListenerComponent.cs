@@ -1,0 +1,3 @@
+public sealed class TileHintIndexRemovedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<ITileHintIndexRemovedListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class TopModalListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<ITopModalListener> value;
+}

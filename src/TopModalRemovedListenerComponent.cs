@@ -1,0 +1,3 @@
+public sealed class TopModalRemovedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<ITopModalRemovedListener> value;
+}

@@ -1,0 +1,3 @@
+public sealed class UnfoldedListenerComponent : Entitas.IComponent {
+    public System.Collections.Generic.List<IUnfoldedListener> value;
+}

@@ -1,0 +1,6 @@
+using Entitas;
+
+public sealed class ViewComponent : IComponent {
+
+    public IView Value;
+}

@@ -1,0 +1,8 @@
+using Entitas;
+using Entitas.CodeGeneration.Attributes;
+
+[Audio]
+public sealed class VolumeComponent : IComponent {
+
+    public float Value;
+}

@@ -44,62 +44,6 @@ public sealed class AppMatcher {
         }
     }
 
-    static IMatcher<AppEntity> _matcherAnyAdsDisabledListener;
-
-    public static IMatcher<AppEntity> AnyAdsDisabledListener {
-        get {
-            if (_matcherAnyAdsDisabledListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AnyAdsDisabledListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAnyAdsDisabledListener = matcher;
-            }
-
-            return _matcherAnyAdsDisabledListener;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherAnyAdsDisabledRemovedListener;
-
-    public static IMatcher<AppEntity> AnyAdsDisabledRemovedListener {
-        get {
-            if (_matcherAnyAdsDisabledRemovedListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AnyAdsDisabledRemovedListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAnyAdsDisabledRemovedListener = matcher;
-            }
-
-            return _matcherAnyAdsDisabledRemovedListener;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherAnyAllScenesPreloadedListener;
-
-    public static IMatcher<AppEntity> AnyAllScenesPreloadedListener {
-        get {
-            if (_matcherAnyAllScenesPreloadedListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AnyAllScenesPreloadedListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAnyAllScenesPreloadedListener = matcher;
-            }
-
-            return _matcherAnyAllScenesPreloadedListener;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherAnyAllServicesInitializedListener;
-
-    public static IMatcher<AppEntity> AnyAllServicesInitializedListener {
-        get {
-            if (_matcherAnyAllServicesInitializedListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AnyAllServicesInitializedListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAnyAllServicesInitializedListener = matcher;
-            }
-
-            return _matcherAnyAllServicesInitializedListener;
-        }
-    }
-
     static IMatcher<AppEntity> _matcherAnyAppInitializedListener;
 
     public static IMatcher<AppEntity> AnyAppInitializedListener {
@@ -142,20 +86,6 @@ public sealed class AppMatcher {
         }
     }
 
-    static IMatcher<AppEntity> _matcherAnyAsyncLoadingListener;
-
-    public static IMatcher<AppEntity> AnyAsyncLoadingListener {
-        get {
-            if (_matcherAnyAsyncLoadingListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AnyAsyncLoadingListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAnyAsyncLoadingListener = matcher;
-            }
-
-            return _matcherAnyAsyncLoadingListener;
-        }
-    }
-
     static IMatcher<AppEntity> _matcherAnyAsyncLoadingRemovedListener;
 
     public static IMatcher<AppEntity> AnyAsyncLoadingRemovedListener {
@@ -167,104 +97,6 @@ public sealed class AppMatcher {
             }
 
             return _matcherAnyAsyncLoadingRemovedListener;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherAnyContinueWithGdprConsentListener;
-
-    public static IMatcher<AppEntity> AnyContinueWithGdprConsentListener {
-        get {
-            if (_matcherAnyContinueWithGdprConsentListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AnyContinueWithGdprConsentListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAnyContinueWithGdprConsentListener = matcher;
-            }
-
-            return _matcherAnyContinueWithGdprConsentListener;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherAnyGameInitializedListener;
-
-    public static IMatcher<AppEntity> AnyGameInitializedListener {
-        get {
-            if (_matcherAnyGameInitializedListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AnyGameInitializedListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAnyGameInitializedListener = matcher;
-            }
-
-            return _matcherAnyGameInitializedListener;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherAnyLocalizationListener;
-
-    public static IMatcher<AppEntity> AnyLocalizationListener {
-        get {
-            if (_matcherAnyLocalizationListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AnyLocalizationListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAnyLocalizationListener = matcher;
-            }
-
-            return _matcherAnyLocalizationListener;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherAnyProgressListener;
-
-    public static IMatcher<AppEntity> AnyProgressListener {
-        get {
-            if (_matcherAnyProgressListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AnyProgressListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAnyProgressListener = matcher;
-            }
-
-            return _matcherAnyProgressListener;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherAnyRewardedVideoAvailableListener;
-
-    public static IMatcher<AppEntity> AnyRewardedVideoAvailableListener {
-        get {
-            if (_matcherAnyRewardedVideoAvailableListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AnyRewardedVideoAvailableListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAnyRewardedVideoAvailableListener = matcher;
-            }
-
-            return _matcherAnyRewardedVideoAvailableListener;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherAnyRewardedVideoAvailableRemovedListener;
-
-    public static IMatcher<AppEntity> AnyRewardedVideoAvailableRemovedListener {
-        get {
-            if (_matcherAnyRewardedVideoAvailableRemovedListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AnyRewardedVideoAvailableRemovedListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAnyRewardedVideoAvailableRemovedListener = matcher;
-            }
-
-            return _matcherAnyRewardedVideoAvailableRemovedListener;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherAnySafeAreaListener;
-
-    public static IMatcher<AppEntity> AnySafeAreaListener {
-        get {
-            if (_matcherAnySafeAreaListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AnySafeAreaListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAnySafeAreaListener = matcher;
-            }
-
-            return _matcherAnySafeAreaListener;
         }
     }
 
@@ -293,48 +125,6 @@ public sealed class AppMatcher {
             }
 
             return _matcherAnyShowingAdRemovedListener;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherAnyVibrationEnabledListener;
-
-    public static IMatcher<AppEntity> AnyVibrationEnabledListener {
-        get {
-            if (_matcherAnyVibrationEnabledListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AnyVibrationEnabledListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAnyVibrationEnabledListener = matcher;
-            }
-
-            return _matcherAnyVibrationEnabledListener;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherAnyVibrationEnabledRemovedListener;
-
-    public static IMatcher<AppEntity> AnyVibrationEnabledRemovedListener {
-        get {
-            if (_matcherAnyVibrationEnabledRemovedListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AnyVibrationEnabledRemovedListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAnyVibrationEnabledRemovedListener = matcher;
-            }
-
-            return _matcherAnyVibrationEnabledRemovedListener;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherAppDestroyedListener;
-
-    public static IMatcher<AppEntity> AppDestroyedListener {
-        get {
-            if (_matcherAppDestroyedListener == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AppDestroyedListener);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAppDestroyedListener = matcher;
-            }
-
-            return _matcherAppDestroyedListener;
         }
     }
 
@@ -422,20 +212,6 @@ public sealed class AppMatcher {
         }
     }
 
-    static IMatcher<AppEntity> _matcherAsyncOperation;
-
-    public static IMatcher<AppEntity> AsyncOperation {
-        get {
-            if (_matcherAsyncOperation == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.AsyncOperation);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherAsyncOperation = matcher;
-            }
-
-            return _matcherAsyncOperation;
-        }
-    }
-
     static IMatcher<AppEntity> _matcherContinueWithGdprConsent;
 
     public static IMatcher<AppEntity> ContinueWithGdprConsent {
@@ -461,20 +237,6 @@ public sealed class AppMatcher {
             }
 
             return _matcherDestroyed;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherFirebaseMessagingMessage;
-
-    public static IMatcher<AppEntity> FirebaseMessagingMessage {
-        get {
-            if (_matcherFirebaseMessagingMessage == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.FirebaseMessagingMessage);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherFirebaseMessagingMessage = matcher;
-            }
-
-            return _matcherFirebaseMessagingMessage;
         }
     }
 
@@ -618,48 +380,6 @@ public sealed class AppMatcher {
         }
     }
 
-    static IMatcher<AppEntity> _matcherPendingInitialization;
-
-    public static IMatcher<AppEntity> PendingInitialization {
-        get {
-            if (_matcherPendingInitialization == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.PendingInitialization);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherPendingInitialization = matcher;
-            }
-
-            return _matcherPendingInitialization;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherPreloading;
-
-    public static IMatcher<AppEntity> Preloading {
-        get {
-            if (_matcherPreloading == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.Preloading);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherPreloading = matcher;
-            }
-
-            return _matcherPreloading;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherProgress;
-
-    public static IMatcher<AppEntity> Progress {
-        get {
-            if (_matcherProgress == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.Progress);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherProgress = matcher;
-            }
-
-            return _matcherProgress;
-        }
-    }
-
     static IMatcher<AppEntity> _matcherPurchasing;
 
     public static IMatcher<AppEntity> Purchasing {
@@ -699,34 +419,6 @@ public sealed class AppMatcher {
             }
 
             return _matcherSafeArea;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherSceneBuildIndex;
-
-    public static IMatcher<AppEntity> SceneBuildIndex {
-        get {
-            if (_matcherSceneBuildIndex == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.SceneBuildIndex);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherSceneBuildIndex = matcher;
-            }
-
-            return _matcherSceneBuildIndex;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherScene;
-
-    public static IMatcher<AppEntity> Scene {
-        get {
-            if (_matcherScene == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.Scene);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherScene = matcher;
-            }
-
-            return _matcherScene;
         }
     }
 
@@ -811,20 +503,6 @@ public sealed class AppMatcher {
             }
 
             return _matcherTapticSelectionFeedback;
-        }
-    }
-
-    static IMatcher<AppEntity> _matcherTheme;
-
-    public static IMatcher<AppEntity> Theme {
-        get {
-            if (_matcherTheme == null) {
-                var matcher = (Matcher<AppEntity>)Entitas.Matcher<AppEntity>.AllOf(AppComponentsLookup.Theme);
-                matcher.componentNames = AppComponentsLookup.componentNames;
-                _matcherTheme = matcher;
-            }
-
-            return _matcherTheme;
         }
     }
 

@@ -15,18 +15,4 @@ public sealed class AudioMatcher {
             return _matcherAudio;
         }
     }
-
-    static IMatcher<AudioEntity> _matcherVolume;
-
-    public static IMatcher<AudioEntity> Volume {
-        get {
-            if (_matcherVolume == null) {
-                var matcher = (Matcher<AudioEntity>)Entitas.Matcher<AudioEntity>.AllOf(AudioComponentsLookup.Volume);
-                matcher.componentNames = AudioComponentsLookup.componentNames;
-                _matcherVolume = matcher;
-            }
-
-            return _matcherVolume;
-        }
-    }
 }

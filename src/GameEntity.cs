@@ -9,9 +9,7 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     static readonly LevelFailedComponent levelFailedComponent = new LevelFailedComponent();
     static readonly MainMenuComponent mainMenuComponent = new MainMenuComponent();
     static readonly ModalComponent modalComponent = new ModalComponent();
-    static readonly ObjectPoolComponent objectPoolComponent = new ObjectPoolComponent();
     static readonly PauseComponent pauseComponent = new PauseComponent();
-    static readonly PooledComponent pooledComponent = new PooledComponent();
     static readonly ShowHintComponent showHintComponent = new ShowHintComponent();
     static readonly SuspendedComponent suspendedComponent = new SuspendedComponent();
     static readonly TileCompleteComponent tileCompleteComponent = new TileCompleteComponent();
@@ -35,26 +33,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveAnyCloseAllPopupsListener() {
-        RemoveComponent(GameComponentsLookup.AnyCloseAllPopupsListener);
-    }
-
     public void AddAnyCloseAllPopupsListener(IAnyCloseAllPopupsListener value) {
         var list = hasAnyCloseAllPopupsListener
             ? anyCloseAllPopupsListener.value
             : new System.Collections.Generic.List<IAnyCloseAllPopupsListener>();
         list.Add(value);
         ReplaceAnyCloseAllPopupsListener(list);
-    }
-
-    public void RemoveAnyCloseAllPopupsListener(IAnyCloseAllPopupsListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyCloseAllPopupsListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyCloseAllPopupsListener();
-        } else {
-            ReplaceAnyCloseAllPopupsListener(list);
-        }
     }
 
     public AnyCurrentLevelListenerComponent anyCurrentLevelListener { get { return (AnyCurrentLevelListenerComponent)GetComponent(GameComponentsLookup.AnyCurrentLevelListener); } }
@@ -74,10 +58,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveAnyCurrentLevelListener() {
-        RemoveComponent(GameComponentsLookup.AnyCurrentLevelListener);
-    }
-
     public void AddAnyCurrentLevelListener(IAnyCurrentLevelListener value) {
         var list = hasAnyCurrentLevelListener
             ? anyCurrentLevelListener.value
@@ -86,93 +66,7 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceAnyCurrentLevelListener(list);
     }
 
-    public void RemoveAnyCurrentLevelListener(IAnyCurrentLevelListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyCurrentLevelListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyCurrentLevelListener();
-        } else {
-            ReplaceAnyCurrentLevelListener(list);
-        }
-    }
-
-    public AnyCurrentLevelRemovedListenerComponent anyCurrentLevelRemovedListener { get { return (AnyCurrentLevelRemovedListenerComponent)GetComponent(GameComponentsLookup.AnyCurrentLevelRemovedListener); } }
-    public bool hasAnyCurrentLevelRemovedListener { get { return HasComponent(GameComponentsLookup.AnyCurrentLevelRemovedListener); } }
-
-    public void AddAnyCurrentLevelRemovedListener(System.Collections.Generic.List<IAnyCurrentLevelRemovedListener> newValue) {
-        var index = GameComponentsLookup.AnyCurrentLevelRemovedListener;
-        var component = (AnyCurrentLevelRemovedListenerComponent)CreateComponent(index, typeof(AnyCurrentLevelRemovedListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceAnyCurrentLevelRemovedListener(System.Collections.Generic.List<IAnyCurrentLevelRemovedListener> newValue) {
-        var index = GameComponentsLookup.AnyCurrentLevelRemovedListener;
-        var component = (AnyCurrentLevelRemovedListenerComponent)CreateComponent(index, typeof(AnyCurrentLevelRemovedListenerComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveAnyCurrentLevelRemovedListener() {
-        RemoveComponent(GameComponentsLookup.AnyCurrentLevelRemovedListener);
-    }
-
-    public void AddAnyCurrentLevelRemovedListener(IAnyCurrentLevelRemovedListener value) {
-        var list = hasAnyCurrentLevelRemovedListener
-            ? anyCurrentLevelRemovedListener.value
-            : new System.Collections.Generic.List<IAnyCurrentLevelRemovedListener>();
-        list.Add(value);
-        ReplaceAnyCurrentLevelRemovedListener(list);
-    }
-
-    public void RemoveAnyCurrentLevelRemovedListener(IAnyCurrentLevelRemovedListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyCurrentLevelRemovedListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyCurrentLevelRemovedListener();
-        } else {
-            ReplaceAnyCurrentLevelRemovedListener(list);
-        }
-    }
-
     public AnyGridSizeListenerComponent anyGridSizeListener { get { return (AnyGridSizeListenerComponent)GetComponent(GameComponentsLookup.AnyGridSizeListener); } }
-    public bool hasAnyGridSizeListener { get { return HasComponent(GameComponentsLookup.AnyGridSizeListener); } }
-
-    public void AddAnyGridSizeListener(System.Collections.Generic.List<IAnyGridSizeListener> newValue) {
-        var index = GameComponentsLookup.AnyGridSizeListener;
-        var component = (AnyGridSizeListenerComponent)CreateComponent(index, typeof(AnyGridSizeListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceAnyGridSizeListener(System.Collections.Generic.List<IAnyGridSizeListener> newValue) {
-        var index = GameComponentsLookup.AnyGridSizeListener;
-        var component = (AnyGridSizeListenerComponent)CreateComponent(index, typeof(AnyGridSizeListenerComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveAnyGridSizeListener() {
-        RemoveComponent(GameComponentsLookup.AnyGridSizeListener);
-    }
-
-    public void AddAnyGridSizeListener(IAnyGridSizeListener value) {
-        var list = hasAnyGridSizeListener
-            ? anyGridSizeListener.value
-            : new System.Collections.Generic.List<IAnyGridSizeListener>();
-        list.Add(value);
-        ReplaceAnyGridSizeListener(list);
-    }
-
-    public void RemoveAnyGridSizeListener(IAnyGridSizeListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyGridSizeListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyGridSizeListener();
-        } else {
-            ReplaceAnyGridSizeListener(list);
-        }
-    }
 
     public AnyLevelCompleteListenerComponent anyLevelCompleteListener { get { return (AnyLevelCompleteListenerComponent)GetComponent(GameComponentsLookup.AnyLevelCompleteListener); } }
     public bool hasAnyLevelCompleteListener { get { return HasComponent(GameComponentsLookup.AnyLevelCompleteListener); } }
@@ -191,26 +85,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveAnyLevelCompleteListener() {
-        RemoveComponent(GameComponentsLookup.AnyLevelCompleteListener);
-    }
-
     public void AddAnyLevelCompleteListener(IAnyLevelCompleteListener value) {
         var list = hasAnyLevelCompleteListener
             ? anyLevelCompleteListener.value
             : new System.Collections.Generic.List<IAnyLevelCompleteListener>();
         list.Add(value);
         ReplaceAnyLevelCompleteListener(list);
-    }
-
-    public void RemoveAnyLevelCompleteListener(IAnyLevelCompleteListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyLevelCompleteListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyLevelCompleteListener();
-        } else {
-            ReplaceAnyLevelCompleteListener(list);
-        }
     }
 
     public AnyLevelFailedListenerComponent anyLevelFailedListener { get { return (AnyLevelFailedListenerComponent)GetComponent(GameComponentsLookup.AnyLevelFailedListener); } }
@@ -230,26 +110,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveAnyLevelFailedListener() {
-        RemoveComponent(GameComponentsLookup.AnyLevelFailedListener);
-    }
-
     public void AddAnyLevelFailedListener(IAnyLevelFailedListener value) {
         var list = hasAnyLevelFailedListener
             ? anyLevelFailedListener.value
             : new System.Collections.Generic.List<IAnyLevelFailedListener>();
         list.Add(value);
         ReplaceAnyLevelFailedListener(list);
-    }
-
-    public void RemoveAnyLevelFailedListener(IAnyLevelFailedListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyLevelFailedListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyLevelFailedListener();
-        } else {
-            ReplaceAnyLevelFailedListener(list);
-        }
     }
 
     public AnyLevelFailedRemovedListenerComponent anyLevelFailedRemovedListener { get { return (AnyLevelFailedRemovedListenerComponent)GetComponent(GameComponentsLookup.AnyLevelFailedRemovedListener); } }
@@ -269,26 +135,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveAnyLevelFailedRemovedListener() {
-        RemoveComponent(GameComponentsLookup.AnyLevelFailedRemovedListener);
-    }
-
     public void AddAnyLevelFailedRemovedListener(IAnyLevelFailedRemovedListener value) {
         var list = hasAnyLevelFailedRemovedListener
             ? anyLevelFailedRemovedListener.value
             : new System.Collections.Generic.List<IAnyLevelFailedRemovedListener>();
         list.Add(value);
         ReplaceAnyLevelFailedRemovedListener(list);
-    }
-
-    public void RemoveAnyLevelFailedRemovedListener(IAnyLevelFailedRemovedListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyLevelFailedRemovedListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyLevelFailedRemovedListener();
-        } else {
-            ReplaceAnyLevelFailedRemovedListener(list);
-        }
     }
 
     public AnyLevelStepsListenerComponent anyLevelStepsListener { get { return (AnyLevelStepsListenerComponent)GetComponent(GameComponentsLookup.AnyLevelStepsListener); } }
@@ -308,10 +160,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveAnyLevelStepsListener() {
-        RemoveComponent(GameComponentsLookup.AnyLevelStepsListener);
-    }
-
     public void AddAnyLevelStepsListener(IAnyLevelStepsListener value) {
         var list = hasAnyLevelStepsListener
             ? anyLevelStepsListener.value
@@ -320,210 +168,7 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceAnyLevelStepsListener(list);
     }
 
-    public void RemoveAnyLevelStepsListener(IAnyLevelStepsListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyLevelStepsListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyLevelStepsListener();
-        } else {
-            ReplaceAnyLevelStepsListener(list);
-        }
-    }
-
-    public AnyPauseListenerComponent anyPauseListener { get { return (AnyPauseListenerComponent)GetComponent(GameComponentsLookup.AnyPauseListener); } }
-    public bool hasAnyPauseListener { get { return HasComponent(GameComponentsLookup.AnyPauseListener); } }
-
-    public void AddAnyPauseListener(System.Collections.Generic.List<IAnyPauseListener> newValue) {
-        var index = GameComponentsLookup.AnyPauseListener;
-        var component = (AnyPauseListenerComponent)CreateComponent(index, typeof(AnyPauseListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceAnyPauseListener(System.Collections.Generic.List<IAnyPauseListener> newValue) {
-        var index = GameComponentsLookup.AnyPauseListener;
-        var component = (AnyPauseListenerComponent)CreateComponent(index, typeof(AnyPauseListenerComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveAnyPauseListener() {
-        RemoveComponent(GameComponentsLookup.AnyPauseListener);
-    }
-
-    public void AddAnyPauseListener(IAnyPauseListener value) {
-        var list = hasAnyPauseListener
-            ? anyPauseListener.value
-            : new System.Collections.Generic.List<IAnyPauseListener>();
-        list.Add(value);
-        ReplaceAnyPauseListener(list);
-    }
-
-    public void RemoveAnyPauseListener(IAnyPauseListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyPauseListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyPauseListener();
-        } else {
-            ReplaceAnyPauseListener(list);
-        }
-    }
-
-    public AnyPauseRemovedListenerComponent anyPauseRemovedListener { get { return (AnyPauseRemovedListenerComponent)GetComponent(GameComponentsLookup.AnyPauseRemovedListener); } }
-    public bool hasAnyPauseRemovedListener { get { return HasComponent(GameComponentsLookup.AnyPauseRemovedListener); } }
-
-    public void AddAnyPauseRemovedListener(System.Collections.Generic.List<IAnyPauseRemovedListener> newValue) {
-        var index = GameComponentsLookup.AnyPauseRemovedListener;
-        var component = (AnyPauseRemovedListenerComponent)CreateComponent(index, typeof(AnyPauseRemovedListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceAnyPauseRemovedListener(System.Collections.Generic.List<IAnyPauseRemovedListener> newValue) {
-        var index = GameComponentsLookup.AnyPauseRemovedListener;
-        var component = (AnyPauseRemovedListenerComponent)CreateComponent(index, typeof(AnyPauseRemovedListenerComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveAnyPauseRemovedListener() {
-        RemoveComponent(GameComponentsLookup.AnyPauseRemovedListener);
-    }
-
-    public void AddAnyPauseRemovedListener(IAnyPauseRemovedListener value) {
-        var list = hasAnyPauseRemovedListener
-            ? anyPauseRemovedListener.value
-            : new System.Collections.Generic.List<IAnyPauseRemovedListener>();
-        list.Add(value);
-        ReplaceAnyPauseRemovedListener(list);
-    }
-
-    public void RemoveAnyPauseRemovedListener(IAnyPauseRemovedListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyPauseRemovedListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyPauseRemovedListener();
-        } else {
-            ReplaceAnyPauseRemovedListener(list);
-        }
-    }
-
-    public AnyShowHintListenerComponent anyShowHintListener { get { return (AnyShowHintListenerComponent)GetComponent(GameComponentsLookup.AnyShowHintListener); } }
-    public bool hasAnyShowHintListener { get { return HasComponent(GameComponentsLookup.AnyShowHintListener); } }
-
-    public void AddAnyShowHintListener(System.Collections.Generic.List<IAnyShowHintListener> newValue) {
-        var index = GameComponentsLookup.AnyShowHintListener;
-        var component = (AnyShowHintListenerComponent)CreateComponent(index, typeof(AnyShowHintListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceAnyShowHintListener(System.Collections.Generic.List<IAnyShowHintListener> newValue) {
-        var index = GameComponentsLookup.AnyShowHintListener;
-        var component = (AnyShowHintListenerComponent)CreateComponent(index, typeof(AnyShowHintListenerComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveAnyShowHintListener() {
-        RemoveComponent(GameComponentsLookup.AnyShowHintListener);
-    }
-
-    public void AddAnyShowHintListener(IAnyShowHintListener value) {
-        var list = hasAnyShowHintListener
-            ? anyShowHintListener.value
-            : new System.Collections.Generic.List<IAnyShowHintListener>();
-        list.Add(value);
-        ReplaceAnyShowHintListener(list);
-    }
-
-    public void RemoveAnyShowHintListener(IAnyShowHintListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyShowHintListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyShowHintListener();
-        } else {
-            ReplaceAnyShowHintListener(list);
-        }
-    }
-
-    public AnyShowHintRemovedListenerComponent anyShowHintRemovedListener { get { return (AnyShowHintRemovedListenerComponent)GetComponent(GameComponentsLookup.AnyShowHintRemovedListener); } }
-    public bool hasAnyShowHintRemovedListener { get { return HasComponent(GameComponentsLookup.AnyShowHintRemovedListener); } }
-
-    public void AddAnyShowHintRemovedListener(System.Collections.Generic.List<IAnyShowHintRemovedListener> newValue) {
-        var index = GameComponentsLookup.AnyShowHintRemovedListener;
-        var component = (AnyShowHintRemovedListenerComponent)CreateComponent(index, typeof(AnyShowHintRemovedListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceAnyShowHintRemovedListener(System.Collections.Generic.List<IAnyShowHintRemovedListener> newValue) {
-        var index = GameComponentsLookup.AnyShowHintRemovedListener;
-        var component = (AnyShowHintRemovedListenerComponent)CreateComponent(index, typeof(AnyShowHintRemovedListenerComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveAnyShowHintRemovedListener() {
-        RemoveComponent(GameComponentsLookup.AnyShowHintRemovedListener);
-    }
-
-    public void AddAnyShowHintRemovedListener(IAnyShowHintRemovedListener value) {
-        var list = hasAnyShowHintRemovedListener
-            ? anyShowHintRemovedListener.value
-            : new System.Collections.Generic.List<IAnyShowHintRemovedListener>();
-        list.Add(value);
-        ReplaceAnyShowHintRemovedListener(list);
-    }
-
-    public void RemoveAnyShowHintRemovedListener(IAnyShowHintRemovedListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyShowHintRemovedListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyShowHintRemovedListener();
-        } else {
-            ReplaceAnyShowHintRemovedListener(list);
-        }
-    }
-
     public AnyTileColorsListenerComponent anyTileColorsListener { get { return (AnyTileColorsListenerComponent)GetComponent(GameComponentsLookup.AnyTileColorsListener); } }
-    public bool hasAnyTileColorsListener { get { return HasComponent(GameComponentsLookup.AnyTileColorsListener); } }
-
-    public void AddAnyTileColorsListener(System.Collections.Generic.List<IAnyTileColorsListener> newValue) {
-        var index = GameComponentsLookup.AnyTileColorsListener;
-        var component = (AnyTileColorsListenerComponent)CreateComponent(index, typeof(AnyTileColorsListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceAnyTileColorsListener(System.Collections.Generic.List<IAnyTileColorsListener> newValue) {
-        var index = GameComponentsLookup.AnyTileColorsListener;
-        var component = (AnyTileColorsListenerComponent)CreateComponent(index, typeof(AnyTileColorsListenerComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveAnyTileColorsListener() {
-        RemoveComponent(GameComponentsLookup.AnyTileColorsListener);
-    }
-
-    public void AddAnyTileColorsListener(IAnyTileColorsListener value) {
-        var list = hasAnyTileColorsListener
-            ? anyTileColorsListener.value
-            : new System.Collections.Generic.List<IAnyTileColorsListener>();
-        list.Add(value);
-        ReplaceAnyTileColorsListener(list);
-    }
-
-    public void RemoveAnyTileColorsListener(IAnyTileColorsListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyTileColorsListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyTileColorsListener();
-        } else {
-            ReplaceAnyTileColorsListener(list);
-        }
-    }
 
     public AnyTutorialListenerComponent anyTutorialListener { get { return (AnyTutorialListenerComponent)GetComponent(GameComponentsLookup.AnyTutorialListener); } }
     public bool hasAnyTutorialListener { get { return HasComponent(GameComponentsLookup.AnyTutorialListener); } }
@@ -542,26 +187,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveAnyTutorialListener() {
-        RemoveComponent(GameComponentsLookup.AnyTutorialListener);
-    }
-
     public void AddAnyTutorialListener(IAnyTutorialListener value) {
         var list = hasAnyTutorialListener
             ? anyTutorialListener.value
             : new System.Collections.Generic.List<IAnyTutorialListener>();
         list.Add(value);
         ReplaceAnyTutorialListener(list);
-    }
-
-    public void RemoveAnyTutorialListener(IAnyTutorialListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyTutorialListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyTutorialListener();
-        } else {
-            ReplaceAnyTutorialListener(list);
-        }
     }
 
     public AnyTutorialRemovedListenerComponent anyTutorialRemovedListener { get { return (AnyTutorialRemovedListenerComponent)GetComponent(GameComponentsLookup.AnyTutorialRemovedListener); } }
@@ -581,26 +212,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveAnyTutorialRemovedListener() {
-        RemoveComponent(GameComponentsLookup.AnyTutorialRemovedListener);
-    }
-
     public void AddAnyTutorialRemovedListener(IAnyTutorialRemovedListener value) {
         var list = hasAnyTutorialRemovedListener
             ? anyTutorialRemovedListener.value
             : new System.Collections.Generic.List<IAnyTutorialRemovedListener>();
         list.Add(value);
         ReplaceAnyTutorialRemovedListener(list);
-    }
-
-    public void RemoveAnyTutorialRemovedListener(IAnyTutorialRemovedListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyTutorialRemovedListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyTutorialRemovedListener();
-        } else {
-            ReplaceAnyTutorialRemovedListener(list);
-        }
     }
 
     public AnyTutorialStepListenerComponent anyTutorialStepListener { get { return (AnyTutorialStepListenerComponent)GetComponent(GameComponentsLookup.AnyTutorialStepListener); } }
@@ -620,65 +237,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveAnyTutorialStepListener() {
-        RemoveComponent(GameComponentsLookup.AnyTutorialStepListener);
-    }
-
     public void AddAnyTutorialStepListener(IAnyTutorialStepListener value) {
         var list = hasAnyTutorialStepListener
             ? anyTutorialStepListener.value
             : new System.Collections.Generic.List<IAnyTutorialStepListener>();
         list.Add(value);
         ReplaceAnyTutorialStepListener(list);
-    }
-
-    public void RemoveAnyTutorialStepListener(IAnyTutorialStepListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyTutorialStepListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyTutorialStepListener();
-        } else {
-            ReplaceAnyTutorialStepListener(list);
-        }
-    }
-
-    public AnyUndoCountListenerComponent anyUndoCountListener { get { return (AnyUndoCountListenerComponent)GetComponent(GameComponentsLookup.AnyUndoCountListener); } }
-    public bool hasAnyUndoCountListener { get { return HasComponent(GameComponentsLookup.AnyUndoCountListener); } }
-
-    public void AddAnyUndoCountListener(System.Collections.Generic.List<IAnyUndoCountListener> newValue) {
-        var index = GameComponentsLookup.AnyUndoCountListener;
-        var component = (AnyUndoCountListenerComponent)CreateComponent(index, typeof(AnyUndoCountListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceAnyUndoCountListener(System.Collections.Generic.List<IAnyUndoCountListener> newValue) {
-        var index = GameComponentsLookup.AnyUndoCountListener;
-        var component = (AnyUndoCountListenerComponent)CreateComponent(index, typeof(AnyUndoCountListenerComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveAnyUndoCountListener() {
-        RemoveComponent(GameComponentsLookup.AnyUndoCountListener);
-    }
-
-    public void AddAnyUndoCountListener(IAnyUndoCountListener value) {
-        var list = hasAnyUndoCountListener
-            ? anyUndoCountListener.value
-            : new System.Collections.Generic.List<IAnyUndoCountListener>();
-        list.Add(value);
-        ReplaceAnyUndoCountListener(list);
-    }
-
-    public void RemoveAnyUndoCountListener(IAnyUndoCountListener value, bool removeComponentWhenEmpty = true) {
-        var list = anyUndoCountListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveAnyUndoCountListener();
-        } else {
-            ReplaceAnyUndoCountListener(list);
-        }
     }
 
     public bool isAppCanvas {
@@ -708,17 +272,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         var component = (AssetComponent)CreateComponent(index, typeof(AssetComponent));
         component.Value = newValue;
         AddComponent(index, component);
-    }
-
-    public void ReplaceAsset(string newValue) {
-        var index = GameComponentsLookup.Asset;
-        var component = (AssetComponent)CreateComponent(index, typeof(AssetComponent));
-        component.Value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveAsset() {
-        RemoveComponent(GameComponentsLookup.Asset);
     }
 
     public bool isCloseAllPopups {
@@ -804,17 +357,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     public FoldedComponent folded { get { return (FoldedComponent)GetComponent(GameComponentsLookup.Folded); } }
     public bool hasFolded { get { return HasComponent(GameComponentsLookup.Folded); } }
 
-    public void AddFolded(bool newSuccess, FoldDirection newDirection, UnityEngine.Vector2Int newSource, UnityEngine.Vector2Int newPrevious, int newRemainingFolds) {
-        var index = GameComponentsLookup.Folded;
-        var component = (FoldedComponent)CreateComponent(index, typeof(FoldedComponent));
-        component.Success = newSuccess;
-        component.Direction = newDirection;
-        component.Source = newSource;
-        component.Previous = newPrevious;
-        component.RemainingFolds = newRemainingFolds;
-        AddComponent(index, component);
-    }
-
     public void ReplaceFolded(bool newSuccess, FoldDirection newDirection, UnityEngine.Vector2Int newSource, UnityEngine.Vector2Int newPrevious, int newRemainingFolds) {
         var index = GameComponentsLookup.Folded;
         var component = (FoldedComponent)CreateComponent(index, typeof(FoldedComponent));
@@ -847,26 +389,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveFoldedListener() {
-        RemoveComponent(GameComponentsLookup.FoldedListener);
-    }
-
     public void AddFoldedListener(IFoldedListener value) {
         var list = hasFoldedListener
             ? foldedListener.value
             : new System.Collections.Generic.List<IFoldedListener>();
         list.Add(value);
         ReplaceFoldedListener(list);
-    }
-
-    public void RemoveFoldedListener(IFoldedListener value, bool removeComponentWhenEmpty = true) {
-        var list = foldedListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveFoldedListener();
-        } else {
-            ReplaceFoldedListener(list);
-        }
     }
 
     public bool isGameCanvas {
@@ -905,26 +433,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveGameDestroyedListener() {
-        RemoveComponent(GameComponentsLookup.GameDestroyedListener);
-    }
-
     public void AddGameDestroyedListener(IGameDestroyedListener value) {
         var list = hasGameDestroyedListener
             ? gameDestroyedListener.value
             : new System.Collections.Generic.List<IGameDestroyedListener>();
         list.Add(value);
         ReplaceGameDestroyedListener(list);
-    }
-
-    public void RemoveGameDestroyedListener(IGameDestroyedListener value, bool removeComponentWhenEmpty = true) {
-        var list = gameDestroyedListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveGameDestroyedListener();
-        } else {
-            ReplaceGameDestroyedListener(list);
-        }
     }
 
     public bool isGameMenu {
@@ -956,13 +470,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         AddComponent(index, component);
     }
 
-    public void ReplaceGridPosition(UnityEngine.Vector2Int newValue) {
-        var index = GameComponentsLookup.GridPosition;
-        var component = (GridPositionComponent)CreateComponent(index, typeof(GridPositionComponent));
-        component.Value = newValue;
-        ReplaceComponent(index, component);
-    }
-
     public void RemoveGridPosition() {
         RemoveComponent(GameComponentsLookup.GridPosition);
     }
@@ -984,26 +491,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveGridPositionListener() {
-        RemoveComponent(GameComponentsLookup.GridPositionListener);
-    }
-
     public void AddGridPositionListener(IGridPositionListener value) {
         var list = hasGridPositionListener
             ? gridPositionListener.value
             : new System.Collections.Generic.List<IGridPositionListener>();
         list.Add(value);
         ReplaceGridPositionListener(list);
-    }
-
-    public void RemoveGridPositionListener(IGridPositionListener value, bool removeComponentWhenEmpty = true) {
-        var list = gridPositionListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveGridPositionListener();
-        } else {
-            ReplaceGridPositionListener(list);
-        }
     }
 
     public GridSizeComponent gridSize { get { return (GridSizeComponent)GetComponent(GameComponentsLookup.GridSize); } }
@@ -1028,25 +521,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     }
 
     public HintComponent hint { get { return (HintComponent)GetComponent(GameComponentsLookup.Hint); } }
-    public bool hasHint { get { return HasComponent(GameComponentsLookup.Hint); } }
-
-    public void AddHint(System.Collections.Generic.Dictionary<int, System.Collections.Generic.HashSet<UnityEngine.Vector2Int>> newValue) {
-        var index = GameComponentsLookup.Hint;
-        var component = (HintComponent)CreateComponent(index, typeof(HintComponent));
-        component.Value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceHint(System.Collections.Generic.Dictionary<int, System.Collections.Generic.HashSet<UnityEngine.Vector2Int>> newValue) {
-        var index = GameComponentsLookup.Hint;
-        var component = (HintComponent)CreateComponent(index, typeof(HintComponent));
-        component.Value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveHint() {
-        RemoveComponent(GameComponentsLookup.Hint);
-    }
 
     public bool isLevelComplete {
         get { return HasComponent(GameComponentsLookup.LevelComplete); }
@@ -1128,45 +602,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         RemoveComponent(GameComponentsLookup.LevelShape);
     }
 
-    public LevelShapeListenerComponent levelShapeListener { get { return (LevelShapeListenerComponent)GetComponent(GameComponentsLookup.LevelShapeListener); } }
-    public bool hasLevelShapeListener { get { return HasComponent(GameComponentsLookup.LevelShapeListener); } }
-
-    public void AddLevelShapeListener(System.Collections.Generic.List<ILevelShapeListener> newValue) {
-        var index = GameComponentsLookup.LevelShapeListener;
-        var component = (LevelShapeListenerComponent)CreateComponent(index, typeof(LevelShapeListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceLevelShapeListener(System.Collections.Generic.List<ILevelShapeListener> newValue) {
-        var index = GameComponentsLookup.LevelShapeListener;
-        var component = (LevelShapeListenerComponent)CreateComponent(index, typeof(LevelShapeListenerComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveLevelShapeListener() {
-        RemoveComponent(GameComponentsLookup.LevelShapeListener);
-    }
-
-    public void AddLevelShapeListener(ILevelShapeListener value) {
-        var list = hasLevelShapeListener
-            ? levelShapeListener.value
-            : new System.Collections.Generic.List<ILevelShapeListener>();
-        list.Add(value);
-        ReplaceLevelShapeListener(list);
-    }
-
-    public void RemoveLevelShapeListener(ILevelShapeListener value, bool removeComponentWhenEmpty = true) {
-        var list = levelShapeListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveLevelShapeListener();
-        } else {
-            ReplaceLevelShapeListener(list);
-        }
-    }
-
     public LevelStepsComponent levelSteps { get { return (LevelStepsComponent)GetComponent(GameComponentsLookup.LevelSteps); } }
     public bool hasLevelSteps { get { return HasComponent(GameComponentsLookup.LevelSteps); } }
 
@@ -1226,25 +661,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         }
     }
 
-    public bool isObjectPool {
-        get { return HasComponent(GameComponentsLookup.ObjectPool); }
-        set {
-            if (value != isObjectPool) {
-                var index = GameComponentsLookup.ObjectPool;
-                if (value) {
-                    var componentPool = GetComponentPool(index);
-                    var component = componentPool.Count > 0
-                            ? componentPool.Pop()
-                            : objectPoolComponent;
-
-                    AddComponent(index, component);
-                } else {
-                    RemoveComponent(index);
-                }
-            }
-        }
-    }
-
     public ParentComponent parent { get { return (ParentComponent)GetComponent(GameComponentsLookup.Parent); } }
     public bool hasParent { get { return HasComponent(GameComponentsLookup.Parent); } }
 
@@ -1253,17 +669,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         var component = (ParentComponent)CreateComponent(index, typeof(ParentComponent));
         component.Value = newValue;
         AddComponent(index, component);
-    }
-
-    public void ReplaceParent(GameEntity newValue) {
-        var index = GameComponentsLookup.Parent;
-        var component = (ParentComponent)CreateComponent(index, typeof(ParentComponent));
-        component.Value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveParent() {
-        RemoveComponent(GameComponentsLookup.Parent);
     }
 
     public bool isPause {
@@ -1282,85 +687,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
                     RemoveComponent(index);
                 }
             }
-        }
-    }
-
-    public bool isPooled {
-        get { return HasComponent(GameComponentsLookup.Pooled); }
-        set {
-            if (value != isPooled) {
-                var index = GameComponentsLookup.Pooled;
-                if (value) {
-                    var componentPool = GetComponentPool(index);
-                    var component = componentPool.Count > 0
-                            ? componentPool.Pop()
-                            : pooledComponent;
-
-                    AddComponent(index, component);
-                } else {
-                    RemoveComponent(index);
-                }
-            }
-        }
-    }
-
-    public Position3Component position3 { get { return (Position3Component)GetComponent(GameComponentsLookup.Position3); } }
-    public bool hasPosition3 { get { return HasComponent(GameComponentsLookup.Position3); } }
-
-    public void AddPosition3(UnityEngine.Vector3 newValue) {
-        var index = GameComponentsLookup.Position3;
-        var component = (Position3Component)CreateComponent(index, typeof(Position3Component));
-        component.Value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplacePosition3(UnityEngine.Vector3 newValue) {
-        var index = GameComponentsLookup.Position3;
-        var component = (Position3Component)CreateComponent(index, typeof(Position3Component));
-        component.Value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemovePosition3() {
-        RemoveComponent(GameComponentsLookup.Position3);
-    }
-
-    public Position3ListenerComponent position3Listener { get { return (Position3ListenerComponent)GetComponent(GameComponentsLookup.Position3Listener); } }
-    public bool hasPosition3Listener { get { return HasComponent(GameComponentsLookup.Position3Listener); } }
-
-    public void AddPosition3Listener(System.Collections.Generic.List<IPosition3Listener> newValue) {
-        var index = GameComponentsLookup.Position3Listener;
-        var component = (Position3ListenerComponent)CreateComponent(index, typeof(Position3ListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplacePosition3Listener(System.Collections.Generic.List<IPosition3Listener> newValue) {
-        var index = GameComponentsLookup.Position3Listener;
-        var component = (Position3ListenerComponent)CreateComponent(index, typeof(Position3ListenerComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemovePosition3Listener() {
-        RemoveComponent(GameComponentsLookup.Position3Listener);
-    }
-
-    public void AddPosition3Listener(IPosition3Listener value) {
-        var list = hasPosition3Listener
-            ? position3Listener.value
-            : new System.Collections.Generic.List<IPosition3Listener>();
-        list.Add(value);
-        ReplacePosition3Listener(list);
-    }
-
-    public void RemovePosition3Listener(IPosition3Listener value, bool removeComponentWhenEmpty = true) {
-        var list = position3Listener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemovePosition3Listener();
-        } else {
-            ReplacePosition3Listener(list);
         }
     }
 
@@ -1459,26 +785,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveTileCompleteListener() {
-        RemoveComponent(GameComponentsLookup.TileCompleteListener);
-    }
-
     public void AddTileCompleteListener(ITileCompleteListener value) {
         var list = hasTileCompleteListener
             ? tileCompleteListener.value
             : new System.Collections.Generic.List<ITileCompleteListener>();
         list.Add(value);
         ReplaceTileCompleteListener(list);
-    }
-
-    public void RemoveTileCompleteListener(ITileCompleteListener value, bool removeComponentWhenEmpty = true) {
-        var list = tileCompleteListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveTileCompleteListener();
-        } else {
-            ReplaceTileCompleteListener(list);
-        }
     }
 
     public TileComponent tile { get { return (TileComponent)GetComponent(GameComponentsLookup.Tile); } }
@@ -1496,10 +808,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         var component = (TileComponent)CreateComponent(index, typeof(TileComponent));
         component.Value = newValue;
         ReplaceComponent(index, component);
-    }
-
-    public void RemoveTile() {
-        RemoveComponent(GameComponentsLookup.Tile);
     }
 
     public TileFilledComponent tileFilled { get { return (TileFilledComponent)GetComponent(GameComponentsLookup.TileFilled); } }
@@ -1540,26 +848,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveTileFilledListener() {
-        RemoveComponent(GameComponentsLookup.TileFilledListener);
-    }
-
     public void AddTileFilledListener(ITileFilledListener value) {
         var list = hasTileFilledListener
             ? tileFilledListener.value
             : new System.Collections.Generic.List<ITileFilledListener>();
         list.Add(value);
         ReplaceTileFilledListener(list);
-    }
-
-    public void RemoveTileFilledListener(ITileFilledListener value, bool removeComponentWhenEmpty = true) {
-        var list = tileFilledListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveTileFilledListener();
-        } else {
-            ReplaceTileFilledListener(list);
-        }
     }
 
     public TileFilledRemovedListenerComponent tileFilledRemovedListener { get { return (TileFilledRemovedListenerComponent)GetComponent(GameComponentsLookup.TileFilledRemovedListener); } }
@@ -1579,26 +873,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveTileFilledRemovedListener() {
-        RemoveComponent(GameComponentsLookup.TileFilledRemovedListener);
-    }
-
     public void AddTileFilledRemovedListener(ITileFilledRemovedListener value) {
         var list = hasTileFilledRemovedListener
             ? tileFilledRemovedListener.value
             : new System.Collections.Generic.List<ITileFilledRemovedListener>();
         list.Add(value);
         ReplaceTileFilledRemovedListener(list);
-    }
-
-    public void RemoveTileFilledRemovedListener(ITileFilledRemovedListener value, bool removeComponentWhenEmpty = true) {
-        var list = tileFilledRemovedListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveTileFilledRemovedListener();
-        } else {
-            ReplaceTileFilledRemovedListener(list);
-        }
     }
 
     public TileHintIndexComponent tileHintIndex { get { return (TileHintIndexComponent)GetComponent(GameComponentsLookup.TileHintIndex); } }
@@ -1609,17 +889,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         var component = (TileHintIndexComponent)CreateComponent(index, typeof(TileHintIndexComponent));
         component.Value = newValue;
         AddComponent(index, component);
-    }
-
-    public void ReplaceTileHintIndex(int newValue) {
-        var index = GameComponentsLookup.TileHintIndex;
-        var component = (TileHintIndexComponent)CreateComponent(index, typeof(TileHintIndexComponent));
-        component.Value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveTileHintIndex() {
-        RemoveComponent(GameComponentsLookup.TileHintIndex);
     }
 
     public TileHintIndexListenerComponent tileHintIndexListener { get { return (TileHintIndexListenerComponent)GetComponent(GameComponentsLookup.TileHintIndexListener); } }
@@ -1639,26 +908,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveTileHintIndexListener() {
-        RemoveComponent(GameComponentsLookup.TileHintIndexListener);
-    }
-
     public void AddTileHintIndexListener(ITileHintIndexListener value) {
         var list = hasTileHintIndexListener
             ? tileHintIndexListener.value
             : new System.Collections.Generic.List<ITileHintIndexListener>();
         list.Add(value);
         ReplaceTileHintIndexListener(list);
-    }
-
-    public void RemoveTileHintIndexListener(ITileHintIndexListener value, bool removeComponentWhenEmpty = true) {
-        var list = tileHintIndexListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveTileHintIndexListener();
-        } else {
-            ReplaceTileHintIndexListener(list);
-        }
     }
 
     public TileHintIndexRemovedListenerComponent tileHintIndexRemovedListener { get { return (TileHintIndexRemovedListenerComponent)GetComponent(GameComponentsLookup.TileHintIndexRemovedListener); } }
@@ -1678,26 +933,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveTileHintIndexRemovedListener() {
-        RemoveComponent(GameComponentsLookup.TileHintIndexRemovedListener);
-    }
-
     public void AddTileHintIndexRemovedListener(ITileHintIndexRemovedListener value) {
         var list = hasTileHintIndexRemovedListener
             ? tileHintIndexRemovedListener.value
             : new System.Collections.Generic.List<ITileHintIndexRemovedListener>();
         list.Add(value);
         ReplaceTileHintIndexRemovedListener(list);
-    }
-
-    public void RemoveTileHintIndexRemovedListener(ITileHintIndexRemovedListener value, bool removeComponentWhenEmpty = true) {
-        var list = tileHintIndexRemovedListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveTileHintIndexRemovedListener();
-        } else {
-            ReplaceTileHintIndexRemovedListener(list);
-        }
     }
 
     public TileListenerComponent tileListener { get { return (TileListenerComponent)GetComponent(GameComponentsLookup.TileListener); } }
@@ -1717,26 +958,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveTileListener() {
-        RemoveComponent(GameComponentsLookup.TileListener);
-    }
-
     public void AddTileListener(ITileListener value) {
         var list = hasTileListener
             ? tileListener.value
             : new System.Collections.Generic.List<ITileListener>();
         list.Add(value);
         ReplaceTileListener(list);
-    }
-
-    public void RemoveTileListener(ITileListener value, bool removeComponentWhenEmpty = true) {
-        var list = tileListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveTileListener();
-        } else {
-            ReplaceTileListener(list);
-        }
     }
 
     public bool isTopModal {
@@ -1755,84 +982,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
                     RemoveComponent(index);
                 }
             }
-        }
-    }
-
-    public TopModalListenerComponent topModalListener { get { return (TopModalListenerComponent)GetComponent(GameComponentsLookup.TopModalListener); } }
-    public bool hasTopModalListener { get { return HasComponent(GameComponentsLookup.TopModalListener); } }
-
-    public void AddTopModalListener(System.Collections.Generic.List<ITopModalListener> newValue) {
-        var index = GameComponentsLookup.TopModalListener;
-        var component = (TopModalListenerComponent)CreateComponent(index, typeof(TopModalListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceTopModalListener(System.Collections.Generic.List<ITopModalListener> newValue) {
-        var index = GameComponentsLookup.TopModalListener;
-        var component = (TopModalListenerComponent)CreateComponent(index, typeof(TopModalListenerComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveTopModalListener() {
-        RemoveComponent(GameComponentsLookup.TopModalListener);
-    }
-
-    public void AddTopModalListener(ITopModalListener value) {
-        var list = hasTopModalListener
-            ? topModalListener.value
-            : new System.Collections.Generic.List<ITopModalListener>();
-        list.Add(value);
-        ReplaceTopModalListener(list);
-    }
-
-    public void RemoveTopModalListener(ITopModalListener value, bool removeComponentWhenEmpty = true) {
-        var list = topModalListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveTopModalListener();
-        } else {
-            ReplaceTopModalListener(list);
-        }
-    }
-
-    public TopModalRemovedListenerComponent topModalRemovedListener { get { return (TopModalRemovedListenerComponent)GetComponent(GameComponentsLookup.TopModalRemovedListener); } }
-    public bool hasTopModalRemovedListener { get { return HasComponent(GameComponentsLookup.TopModalRemovedListener); } }
-
-    public void AddTopModalRemovedListener(System.Collections.Generic.List<ITopModalRemovedListener> newValue) {
-        var index = GameComponentsLookup.TopModalRemovedListener;
-        var component = (TopModalRemovedListenerComponent)CreateComponent(index, typeof(TopModalRemovedListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceTopModalRemovedListener(System.Collections.Generic.List<ITopModalRemovedListener> newValue) {
-        var index = GameComponentsLookup.TopModalRemovedListener;
-        var component = (TopModalRemovedListenerComponent)CreateComponent(index, typeof(TopModalRemovedListenerComponent));
-        component.value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveTopModalRemovedListener() {
-        RemoveComponent(GameComponentsLookup.TopModalRemovedListener);
-    }
-
-    public void AddTopModalRemovedListener(ITopModalRemovedListener value) {
-        var list = hasTopModalRemovedListener
-            ? topModalRemovedListener.value
-            : new System.Collections.Generic.List<ITopModalRemovedListener>();
-        list.Add(value);
-        ReplaceTopModalRemovedListener(list);
-    }
-
-    public void RemoveTopModalRemovedListener(ITopModalRemovedListener value, bool removeComponentWhenEmpty = true) {
-        var list = topModalRemovedListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveTopModalRemovedListener();
-        } else {
-            ReplaceTopModalRemovedListener(list);
         }
     }
 
@@ -1900,16 +1049,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     public UnfoldedComponent unfolded { get { return (UnfoldedComponent)GetComponent(GameComponentsLookup.Unfolded); } }
     public bool hasUnfolded { get { return HasComponent(GameComponentsLookup.Unfolded); } }
 
-    public void AddUnfolded(FoldDirection newDirection, UnityEngine.Vector2Int newSource, UnityEngine.Vector2Int newPrevious, int newRemainingFolds) {
-        var index = GameComponentsLookup.Unfolded;
-        var component = (UnfoldedComponent)CreateComponent(index, typeof(UnfoldedComponent));
-        component.Direction = newDirection;
-        component.Source = newSource;
-        component.Previous = newPrevious;
-        component.RemainingFolds = newRemainingFolds;
-        AddComponent(index, component);
-    }
-
     public void ReplaceUnfolded(FoldDirection newDirection, UnityEngine.Vector2Int newSource, UnityEngine.Vector2Int newPrevious, int newRemainingFolds) {
         var index = GameComponentsLookup.Unfolded;
         var component = (UnfoldedComponent)CreateComponent(index, typeof(UnfoldedComponent));
@@ -1941,43 +1080,12 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveUnfoldedListener() {
-        RemoveComponent(GameComponentsLookup.UnfoldedListener);
-    }
-
     public void AddUnfoldedListener(IUnfoldedListener value) {
         var list = hasUnfoldedListener
             ? unfoldedListener.value
             : new System.Collections.Generic.List<IUnfoldedListener>();
         list.Add(value);
         ReplaceUnfoldedListener(list);
-    }
-
-    public void RemoveUnfoldedListener(IUnfoldedListener value, bool removeComponentWhenEmpty = true) {
-        var list = unfoldedListener.value;
-        list.Remove(value);
-        if (removeComponentWhenEmpty && list.Count == 0) {
-            RemoveUnfoldedListener();
-        } else {
-            ReplaceUnfoldedListener(list);
-        }
-    }
-
-    public UnfoldingComponent unfolding { get { return (UnfoldingComponent)GetComponent(GameComponentsLookup.Unfolding); } }
-    public bool hasUnfolding { get { return HasComponent(GameComponentsLookup.Unfolding); } }
-
-    public void AddUnfolding(int newDistance) {
-        var index = GameComponentsLookup.Unfolding;
-        var component = (UnfoldingComponent)CreateComponent(index, typeof(UnfoldingComponent));
-        component.Distance = newDistance;
-        AddComponent(index, component);
-    }
-
-    public void ReplaceUnfolding(int newDistance) {
-        var index = GameComponentsLookup.Unfolding;
-        var component = (UnfoldingComponent)CreateComponent(index, typeof(UnfoldingComponent));
-        component.Distance = newDistance;
-        ReplaceComponent(index, component);
     }
 
     public void RemoveUnfolding() {
@@ -1992,16 +1100,5 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         var component = (ViewComponent)CreateComponent(index, typeof(ViewComponent));
         component.Value = newValue;
         AddComponent(index, component);
-    }
-
-    public void ReplaceView(IView newValue) {
-        var index = GameComponentsLookup.View;
-        var component = (ViewComponent)CreateComponent(index, typeof(ViewComponent));
-        component.Value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveView() {
-        RemoveComponent(GameComponentsLookup.View);
     }
 }

@@ -2,20 +2,6 @@ using Entitas;
 
 public sealed class InputMatcher {
 
-    static IMatcher<InputEntity> _matcherAnyStartLevelListener;
-
-    public static IMatcher<InputEntity> AnyStartLevelListener {
-        get {
-            if (_matcherAnyStartLevelListener == null) {
-                var matcher = (Matcher<InputEntity>)Entitas.Matcher<InputEntity>.AllOf(InputComponentsLookup.AnyStartLevelListener);
-                matcher.componentNames = InputComponentsLookup.componentNames;
-                _matcherAnyStartLevelListener = matcher;
-            }
-
-            return _matcherAnyStartLevelListener;
-        }
-    }
-
     static IMatcher<InputEntity> _matcherDestroyedInput;
 
     public static IMatcher<InputEntity> DestroyedInput {
@@ -27,20 +13,6 @@ public sealed class InputMatcher {
             }
 
             return _matcherDestroyedInput;
-        }
-    }
-
-    static IMatcher<InputEntity> _matcherDestroyedInputListener;
-
-    public static IMatcher<InputEntity> DestroyedInputListener {
-        get {
-            if (_matcherDestroyedInputListener == null) {
-                var matcher = (Matcher<InputEntity>)Entitas.Matcher<InputEntity>.AllOf(InputComponentsLookup.DestroyedInputListener);
-                matcher.componentNames = InputComponentsLookup.componentNames;
-                _matcherDestroyedInputListener = matcher;
-            }
-
-            return _matcherDestroyedInputListener;
         }
     }
 

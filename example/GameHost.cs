@@ -37,7 +37,6 @@ public sealed class GameHost : IDisposable
     public GameHost(string playerPrefsPath, string resourcesFolder = null)
     {
         PlayerLoop.Reset();
-        DG.Tweening.DOTween.Clear();
         Contexts.sharedInstance = new Contexts();
         PlayerPrefs.SetFilePath(playerPrefsPath);
         Resources.Folder = resourcesFolder ?? Path.Combine(System.AppContext.BaseDirectory, "Resources");
@@ -416,6 +415,5 @@ public sealed class GameHost : IDisposable
             UnityEngine.Object.Destroy(root);
         RunFrame();
         PlayerLoop.Reset();
-        DG.Tweening.DOTween.Clear();
     }
 }

@@ -8,7 +8,7 @@ public class UiImage : MonoBehaviour
 {
     Image _image;
 
-    Image Image
+    protected Image Image
     {
         get { return _image ?? (_image = GetComponent<Image>()); }
     }

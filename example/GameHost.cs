@@ -20,7 +20,7 @@ public sealed class GameHost : IDisposable
     public const float SettleSeconds = 2f;
 
     public const string Usage =
-        "commands (several on a line joined by ; settle once): tap NAME | swipe X Y left|right|up|down | undo | scroll up|down | sr METHOD | pause | resume | wait SECONDS | show | quit";
+        "commands (several on a line joined by ; settle once): tap NAME | swipe X Y left|right|up|down | scroll up|down | sr METHOD | pause | resume | wait SECONDS | show | quit";
 
     public bool HasQuit { get; private set; }
 
@@ -98,9 +98,6 @@ public sealed class GameHost : IDisposable
                 break;
             case "swipe" when words.Length == 4 && int.TryParse(words[1], out var x) && int.TryParse(words[2], out var y):
                 result = Swipe(x, y, words[3]);
-                break;
-            case "undo" when words.Length == 1:
-                result = Undo();
                 break;
             case "scroll" when words.Length == 2 && (words[1] == "up" || words[1] == "down"):
                 result = Scroll(words[1] == "up" ? 1 : -1);
@@ -226,13 +223,6 @@ public sealed class GameHost : IDisposable
         while (transform.parent != null && transform.parent != cover.transform.parent)
             transform = transform.parent;
         return transform.parent == null || transform.GetSiblingIndex() >= cover.transform.GetSiblingIndex();
-    }
-
-    /// <summary>The undo request the game's undo control would send.</summary>
-    public string Undo()
-    {
-        Contexts.input.CreateEntity().isUndo = true;
-        return "";
     }
 
     /// <summary>The mouse wheel turns one notch for one frame.</summary>

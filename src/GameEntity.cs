@@ -245,6 +245,24 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceAnyTutorialStepListener(list);
     }
 
+    public AnyUndoCountListenerComponent anyUndoCountListener { get { return (AnyUndoCountListenerComponent)GetComponent(GameComponentsLookup.AnyUndoCountListener); } }
+    public bool hasAnyUndoCountListener { get { return HasComponent(GameComponentsLookup.AnyUndoCountListener); } }
+
+    public void ReplaceAnyUndoCountListener(System.Collections.Generic.List<IAnyUndoCountListener> newValue) {
+        var index = GameComponentsLookup.AnyUndoCountListener;
+        var component = (AnyUndoCountListenerComponent)CreateComponent(index, typeof(AnyUndoCountListenerComponent));
+        component.value = newValue;
+        ReplaceComponent(index, component);
+    }
+
+    public void AddAnyUndoCountListener(IAnyUndoCountListener value) {
+        var list = hasAnyUndoCountListener
+            ? anyUndoCountListener.value
+            : new System.Collections.Generic.List<IAnyUndoCountListener>();
+        list.Add(value);
+        ReplaceAnyUndoCountListener(list);
+    }
+
     public bool isAppCanvas {
         get { return HasComponent(GameComponentsLookup.AppCanvas); }
         set {

@@ -12,6 +12,7 @@ public sealed class GameEventSystems : Feature {
         Add(new AnyTutorialEventSystem(contexts));
         Add(new AnyTutorialRemovedEventSystem(contexts));
         Add(new AnyTutorialStepEventSystem(contexts));
+        Add(new AnyUndoCountEventSystem(contexts));
         Add(new FoldedEventSystem(contexts));
         Add(new GridPositionEventSystem(contexts));
         Add(new TileCompleteEventSystem(contexts));

@@ -130,7 +130,7 @@ public class BoardRuleTests
         if (fold)
             g.Do("swipe 4 0 left");
         string row = g.Row(0);
-        g.Do("undo");
+        g.Do("tap UndoButton");
         Assert.Equal(row, g.Row(0));
         Assert.Equal(undos, SavegameService.Instance.UndoCount);
         Assert.Equal(undos, g.Game.undoCount.Value);
@@ -143,7 +143,7 @@ public class BoardRuleTests
         g.Level(2);
         g.Do("swipe 2 2 down");
         g.Do("tap Continue");
-        g.Do("undo");
+        g.Do("tap UndoButton");
         Assert.False(g.Game.isLevelFailed);
         Assert.False(g.Cell(0, 1).isTileComplete);
         Assert.Equal("  1", g.Row(2));

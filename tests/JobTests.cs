@@ -99,12 +99,13 @@ public class JobTests
         g.Level(4);
         g.Do("swipe 0 4 right");
         g.Do("swipe 0 2 right");
-        g.Do("undo");
+        Assert.Equal("3", GameHost.FindActive("UndoCount").GetComponent<TextMeshProUGUI>().text);
+        g.Do("tap UndoButton");
         Assert.Equal("2..", g.Row(2));
         Assert.Equal("###", g.Row(4));
         Assert.Single(g.Game.levelSteps.Value);
         Assert.Equal(2, SavegameService.Instance.UndoCount);
-        Assert.Equal(2, g.Game.undoCount.Value);
+        Assert.Equal("2", GameHost.FindActive("UndoCount").GetComponent<TextMeshProUGUI>().text);
     }
 
     [Fact]
@@ -308,7 +309,7 @@ public class JobTests
                 g.Do("swipe 0 0 right");
                 g.Level(3);
                 g.Do("swipe 2 1 left");
-                g.Do("undo");
+                g.Do("tap UndoButton");
             }
 
             using (var g = new TestGame(path))

@@ -24,22 +24,17 @@ public sealed class GameHost : IDisposable
 
     public bool HasQuit { get; private set; }
 
-    /// <summary>Where command results are written; Console.Out when null.</summary>
-    public TextWriter Output { get; set; }
-
-    TextWriter Out => Output ?? Console.Out;
-
     /// <summary>
     /// A fresh world: the stand-ins are reset, PlayerPrefs kept in playerPrefsPath (memory only with
-    /// null), assets read from resourcesFolder (the Resources folder beside the program by default).
+    /// null), assets read from the Resources folder beside the program.
     /// The scene is built and run until the start is done and the level picker is up.
     /// </summary>
-    public GameHost(string playerPrefsPath, string resourcesFolder = null)
+    public GameHost(string playerPrefsPath)
     {
         PlayerLoop.Reset();
         Contexts.sharedInstance = new Contexts();
         PlayerPrefs.SetFilePath(playerPrefsPath);
-        Resources.Folder = resourcesFolder ?? Path.Combine(System.AppContext.BaseDirectory, "Resources");
+        Resources.Folder = Path.Combine(System.AppContext.BaseDirectory, "Resources");
 
         SceneBuilder.Build();
         RunSeconds(SettleSeconds);
@@ -70,7 +65,7 @@ public sealed class GameHost : IDisposable
             var result = Run(command, ref settle);
             if (result.Length > 0)
             {
-                Out.WriteLine(result);
+                Console.WriteLine(result);
                 results.Add(result);
             }
 

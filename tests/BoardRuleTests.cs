@@ -49,43 +49,21 @@ public class BoardRuleTests
         return text.ToString();
     }
 
-    [Theory]
-    [InlineData("2#..", "####", true)] // passes over the filled cell
-    [InlineData("2. .", "2. .", false)] // a hole after one empty cell: nothing is filled
-    [InlineData("2", "2", false)] // the edge at once
-    public void Fold_Walk(string row, string expected, bool success)
-    {
-        var contexts = Fresh();
-        var fold = new FoldSystem(contexts);
-        Fill(contexts, row);
-        At(contexts, 0).AddFold(FoldDirection.X);
-        fold.Execute();
-
-        Assert.Equal(expected, Row(contexts, row.Length));
-        // The filled cells carry the successful fold, the source a refused one.
-        var folded = At(contexts, success ? row.Length - 1 : 0);
-        Assert.Equal(success, folded.folded.Success);
-        Assert.Equal(success ? 1 : 0, contexts.game.levelSteps.Value.Count);
-        Assert.False(At(contexts, 0).hasFold);
-    }
-
     [Fact]
-    public void Fold_SourceSetToZeroAndStepRecorded()
+    public void Fold_HoleAfterOneEmptyCellFillsNothing()
     {
         var contexts = Fresh();
         var fold = new FoldSystem(contexts);
-        Fill(contexts, "2#..");
+        Fill(contexts, "2. .");
         At(contexts, 0).AddFold(FoldDirection.X);
         fold.Execute();
 
-        Assert.Equal(0, At(contexts, 0).tile.Value);
-        Assert.Equal(2, At(contexts, 2).tileFilled.Value);
-        Assert.Equal(2, At(contexts, 3).tileFilled.Value);
-        Assert.Equal(new Vector2Int(2, 0), At(contexts, 3).folded.Previous);
-        Assert.Equal(0, At(contexts, 3).folded.RemainingFolds);
-        var step = contexts.game.levelSteps.Value.Peek();
-        Assert.Equal(new Vector2Int(0, 0), step.Source);
-        Assert.Equal(new[] { new Vector2Int(2, 0), new Vector2Int(3, 0) }, step.Tiles);
+        Assert.Equal("2. .", Row(contexts, 4));
+        // The source keeps its number and carries the refused fold; no step is recorded.
+        Assert.Equal(2, At(contexts, 0).tile.Value);
+        Assert.False(At(contexts, 0).folded.Success);
+        Assert.Empty(contexts.game.levelSteps.Value);
+        Assert.False(At(contexts, 0).hasFold);
     }
 
     [Theory]

@@ -287,11 +287,11 @@ public class JobTests
         using var g = new TestGame();
         int mark = g.Mark;
         var sound = g.C.audio.CreateEntity();
-        sound.AddAudio(g.C.config.audio.Impact);
-        sound.AddVolume(0.25f);
+        sound.AddAudio(g.C.config.audio.LevelCompleteInitial);
+        sound.AddVolume(0.7f);
         g.C.audio.CreateEntity().AddAudio(g.C.config.audio.Sweep);
         g.Host.RunFrame();
-        Assert.Contains("AudioSource plays Impact at volume 0.25", g.LogSince(mark));
+        Assert.Contains("AudioSource plays LevelCompleteInitial at volume 0.7", g.LogSince(mark));
         Assert.Contains("AudioSource plays Sweep at volume 1", g.LogSince(mark));
         Assert.Equal(0, g.C.audio.GetGroup(AudioMatcher.Audio).count);
     }

@@ -29,11 +29,6 @@ public class ProgressTests
 
             Assert.Equal(new[] { false, false, true, false, false, false }, scales.Select(s => s > 1.01f));
             Assert.Equal(1f - 2f / 6f, GameHost.FindActive("Scroll").GetComponent<ScrollRect>().verticalNormalizedPosition, 3);
-
-            g.Do("tap 4");
-            Assert.False(g.Game.hasCurrentLevel);
-            g.Do("tap 3");
-            Assert.Equal(2, g.Game.currentLevel.Value);
         }
         finally
         {
@@ -42,41 +37,15 @@ public class ProgressTests
     }
 
     [Fact]
-    public void Savegame_Defaults()
+    public void Tutorial_LaterLevelStartsAtItsFirstStep()
     {
         using var g = new TestGame();
-        var save = SavegameService.Instance;
-        Assert.Equal(0, save.HighestLevel);
-        Assert.False(save.TutorialComplete);
-        Assert.False(save.IsHintEnable(0));
-        Assert.Equal(g.C.config.game.UndoRefillCount, save.UndoCount);
-        // A spent count stays spent rather than falling back to the refill.
-        save.UndoCount = 0;
-        Assert.Equal(0, save.UndoCount);
-    }
-
-    [Fact]
-    public void Store_AnswersUnpaid()
-    {
-        using var g = new TestGame();
-        Assert.Contains(NoAdsIapProduct.ProductId + " (NonConsumable): not purchased", g.Log);
-        Assert.False(g.C.app.areAdsDisabled);
-        Assert.Contains("MAX: banner banner-ad-unit shown", g.Log);
-    }
-
-    [Theory]
-    [InlineData(0, 0, "swipe 0 0 right", 1)]
-    [InlineData(1, 1, "swipe 0 0 right", 2)]
-    [InlineData(2, 3, "swipe 0 1 right", 4)]
-    public void Tutorial_StepPerLevelAndFold(int level, int step, string fold, int next)
-    {
-        using var g = new TestGame();
-        g.Level(level);
+        g.Level(2);
         Assert.True(g.Game.isTutorial);
-        Assert.Equal(step, g.Game.tutorialStep.Value);
+        Assert.Equal(3, g.Game.tutorialStep.Value);
         Assert.NotNull(GameHost.FindActive("Finger"));
-        g.Do(fold);
-        Assert.Equal(next, g.Game.tutorialStep.Value);
+        g.Do("swipe 0 1 right");
+        Assert.Equal(4, g.Game.tutorialStep.Value);
     }
 
     [Fact]

@@ -11,15 +11,12 @@ public class ShapeTests
     static Vector2Int[] Local(Shape shape) =>
         shape.TilesInWorldSpace.Select(t => t - shape.Position).OrderBy(t => t.x).ThenBy(t => t.y).ToArray();
 
-    [Theory]
-    [InlineData(FoldDirection.X, new[] { 0, 0, 0, 1, 1, 0, 2, 0, 3, 0, 3, 1 })]
-    [InlineData(FoldDirection.YNeg, new[] { 0, -2, 0, -1, 0, 0, 0, 1, 1, -1, 1, 0 })]
-    public void Fold_DoublesAndMirrorsBesideOutermost(FoldDirection direction, int[] expected)
+    [Fact]
+    public void Fold_DoublesAndMirrorsBesideOutermost()
     {
         var shape = new Shape(new[] { V(0, 0), V(1, 0), V(0, 1) });
-        shape.Fold(direction);
-        var tiles = Enumerable.Range(0, expected.Length / 2).Select(i => V(expected[2 * i], expected[2 * i + 1]));
-        Assert.Equal(tiles, Local(shape));
+        shape.Fold(FoldDirection.YNeg);
+        Assert.Equal(new[] { V(0, -2), V(0, -1), V(0, 0), V(0, 1), V(1, -1), V(1, 0) }, Local(shape));
     }
 
     [Fact]

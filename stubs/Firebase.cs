@@ -17,25 +17,16 @@ namespace Firebase.Messaging {
 
     public static class FirebaseMessaging {
 
-        static readonly object _lock = new object();
-        static EventHandler<TokenReceivedEventArgs> _tokenReceived;
-
         /// <summary>
         /// There is no messaging server: each new subscriber is issued its own fresh registration token at once.
         /// </summary>
         public static event EventHandler<TokenReceivedEventArgs> TokenReceived {
             add {
-                lock (_lock) {
-                    _tokenReceived += value;
-                }
                 if (value != null) {
                     value(null, new TokenReceivedEventArgs(Guid.NewGuid().ToString("N")));
                 }
             }
             remove {
-                lock (_lock) {
-                    _tokenReceived -= value;
-                }
             }
         }
     }
@@ -44,10 +35,6 @@ namespace Firebase.Messaging {
 namespace Firebase.Analytics {
 
     public static class FirebaseAnalytics {
-
-        public static void LogEvent(string name) {
-            Console.WriteLine("[Firebase Analytics] " + name);
-        }
 
         public static void LogEvent(string name, string parameterName, int parameterValue) {
             Console.WriteLine("[Firebase Analytics] " + name + " (" + parameterName + " = " + parameterValue + ")");

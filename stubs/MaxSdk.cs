@@ -8,18 +8,15 @@ public abstract class MaxSdkBase
 {
     public enum BannerPosition
     {
-        TopCenter,
         BottomCenter
     }
 
     public class AdInfo
     {
-        public string AdUnitIdentifier;
     }
 
     public class ErrorInfo
     {
-        public string Message;
     }
 }
 
@@ -27,13 +24,11 @@ public static class MaxSdkCallbacks
 {
     public static class Interstitial
     {
-        public static event Action<string, MaxSdkBase.AdInfo> OnAdLoadedEvent;
         public static event Action<string, MaxSdkBase.AdInfo> OnAdHiddenEvent;
         public static event Action<string, MaxSdkBase.ErrorInfo, MaxSdkBase.AdInfo> OnAdDisplayFailedEvent;
 
-        internal static void Reset() { OnAdLoadedEvent = OnAdHiddenEvent = null; OnAdDisplayFailedEvent = null; }
+        internal static void Reset() { OnAdHiddenEvent = null; OnAdDisplayFailedEvent = null; }
 
-        internal static void RaiseLoaded(string id, MaxSdkBase.AdInfo info) => OnAdLoadedEvent?.Invoke(id, info);
         internal static void RaiseHidden(string id, MaxSdkBase.AdInfo info) => OnAdHiddenEvent?.Invoke(id, info);
 
         internal static void RaiseDisplayFailed(string id, MaxSdkBase.ErrorInfo error, MaxSdkBase.AdInfo info) =>
@@ -42,14 +37,12 @@ public static class MaxSdkCallbacks
 
     public static class Rewarded
     {
-        public static event Action<string, MaxSdkBase.AdInfo> OnAdLoadedEvent;
         public static event Action<string, MaxSdkBase.AdInfo> OnAdHiddenEvent;
         public static event Action<string, MaxSdkBase.ErrorInfo, MaxSdkBase.AdInfo> OnAdDisplayFailedEvent;
         public static event Action<string, MaxSdk.Reward, MaxSdkBase.AdInfo> OnAdReceivedRewardEvent;
 
-        internal static void Reset() { OnAdLoadedEvent = OnAdHiddenEvent = null; OnAdDisplayFailedEvent = null; OnAdReceivedRewardEvent = null; }
+        internal static void Reset() { OnAdHiddenEvent = null; OnAdDisplayFailedEvent = null; OnAdReceivedRewardEvent = null; }
 
-        internal static void RaiseLoaded(string id, MaxSdkBase.AdInfo info) => OnAdLoadedEvent?.Invoke(id, info);
         internal static void RaiseHidden(string id, MaxSdkBase.AdInfo info) => OnAdHiddenEvent?.Invoke(id, info);
 
         internal static void RaiseDisplayFailed(string id, MaxSdkBase.ErrorInfo error, MaxSdkBase.AdInfo info) =>
@@ -80,31 +73,31 @@ public static class MaxSdk
     static readonly Dictionary<string, Tween> _loading = new Dictionary<string, Tween>();
     static readonly Dictionary<string, MaxSdkBase.BannerPosition> _banners = new Dictionary<string, MaxSdkBase.BannerPosition>();
 
-    public static void LoadInterstitial(string adUnitId) => Load(InterstitialKind, adUnitId, MaxSdkCallbacks.Interstitial.RaiseLoaded);
+    public static void LoadInterstitial(string adUnitId) => Load(InterstitialKind, adUnitId);
 
     public static bool IsInterstitialReady(string adUnitId) => _ready.Contains(Key(InterstitialKind, adUnitId));
 
     public static void ShowInterstitial(string adUnitId, string placement)
     {
-        var info = Info(adUnitId);
+        var info = new MaxSdkBase.AdInfo();
         if (!TryShow(InterstitialKind, adUnitId, placement))
         {
-            MaxSdkCallbacks.Interstitial.RaiseDisplayFailed(adUnitId, NotLoaded(InterstitialKind, adUnitId), info);
+            MaxSdkCallbacks.Interstitial.RaiseDisplayFailed(adUnitId, new MaxSdkBase.ErrorInfo(), info);
             return;
         }
         MaxSdkCallbacks.Interstitial.RaiseHidden(adUnitId, info);
     }
 
-    public static void LoadRewardedAd(string adUnitId) => Load(RewardedKind, adUnitId, MaxSdkCallbacks.Rewarded.RaiseLoaded);
+    public static void LoadRewardedAd(string adUnitId) => Load(RewardedKind, adUnitId);
 
     public static bool IsRewardedAdReady(string adUnitId) => _ready.Contains(Key(RewardedKind, adUnitId));
 
     public static void ShowRewardedAd(string adUnitId, string placement)
     {
-        var info = Info(adUnitId);
+        var info = new MaxSdkBase.AdInfo();
         if (!TryShow(RewardedKind, adUnitId, placement))
         {
-            MaxSdkCallbacks.Rewarded.RaiseDisplayFailed(adUnitId, NotLoaded(RewardedKind, adUnitId), info);
+            MaxSdkCallbacks.Rewarded.RaiseDisplayFailed(adUnitId, new MaxSdkBase.ErrorInfo(), info);
             return;
         }
         Debug.Log("MAX: rewarded " + BlankReward.Amount + " " + BlankReward.Label + " (" + adUnitId + ")");
@@ -155,13 +148,8 @@ public static class MaxSdk
 
     static string Key(string kind, string adUnitId) => kind + "/" + adUnitId;
 
-    static MaxSdkBase.AdInfo Info(string adUnitId) => new MaxSdkBase.AdInfo { AdUnitIdentifier = adUnitId };
-
-    static MaxSdkBase.ErrorInfo NotLoaded(string kind, string adUnitId) =>
-        new MaxSdkBase.ErrorInfo { Message = "No " + kind + " is loaded for " + adUnitId };
-
     // A load already under way is not started twice.
-    static void Load(string kind, string adUnitId, Action<string, MaxSdkBase.AdInfo> raiseLoaded)
+    static void Load(string kind, string adUnitId)
     {
         var key = Key(kind, adUnitId);
         if (_loading.TryGetValue(key, out var pending) && pending.IsActive)
@@ -175,7 +163,6 @@ public static class MaxSdk
             _loading.Remove(key);
             _ready.Add(key);
             Debug.Log("MAX: " + kind + " " + adUnitId + " loaded");
-            raiseLoaded(adUnitId, Info(adUnitId));
         });
     }
 

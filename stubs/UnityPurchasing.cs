@@ -5,9 +5,7 @@ namespace UnityEngine.Purchasing {
     using System.Collections.Generic;
 
     public enum ProductType {
-        Consumable,
-        NonConsumable,
-        Subscription
+        NonConsumable
     }
 
     public interface IPurchasingModule {

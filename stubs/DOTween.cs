@@ -11,7 +11,6 @@ namespace DG.Tweening
         internal TweenCallback onComplete;
         internal TweenCallback onStepComplete;
         internal int loops = 1;
-        internal bool isPlaying = true;
         internal bool isKilled;
         internal bool isComplete;
         internal bool isSequenced;
@@ -263,7 +262,7 @@ namespace DG.Tweening
                 return;
             foreach (var tween in _tweens.ToArray())
             {
-                if (!tween.IsActive || tween.isSequenced || !tween.isPlaying)
+                if (!tween.IsActive || tween.isSequenced)
                     continue;
                 if (tween.TargetGone)
                     tween.isKilled = true;
@@ -319,8 +318,7 @@ namespace DG.Tweening
     {
         public static T Play<T>(this T t) where T : Tween
         {
-            if (t.IsActive)
-                t.isPlaying = true;
+            // A tween plays from its creation.
             return t;
         }
 

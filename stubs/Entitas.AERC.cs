@@ -23,7 +23,6 @@ namespace Entitas {
         }
 
         public int retainCount { get { return _owners.Count; } }
-        public HashSet<object> owners { get { return _owners; } }
 
         public void Retain(object owner) {
             if (!_owners.Add(owner)) {

@@ -9,10 +9,7 @@ namespace Entitas.CodeGeneration.Attributes {
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Struct, AllowMultiple = true, Inherited = true)]
     public class ContextAttribute : Attribute {
 
-        public readonly string contextName;
-
         public ContextAttribute(string contextName) {
-            this.contextName = contextName;
         }
     }
 
@@ -33,14 +30,7 @@ namespace Entitas.CodeGeneration.Attributes {
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct, AllowMultiple = true)]
     public class EventAttribute : Attribute {
 
-        public readonly EventTarget eventTarget;
-        public readonly EventType eventType;
-        public readonly int priority;
-
         public EventAttribute(EventTarget eventTarget, EventType eventType = EventType.Added, int priority = 0) {
-            this.eventTarget = eventTarget;
-            this.eventType = eventType;
-            this.priority = priority;
         }
     }
 
@@ -52,10 +42,7 @@ namespace Entitas.CodeGeneration.Attributes {
     [AttributeUsage(AttributeTargets.Class | AttributeTargets.Struct)]
     public class CleanupAttribute : Attribute {
 
-        public readonly CleanupMode cleanupMode;
-
         public CleanupAttribute(CleanupMode cleanupMode) {
-            this.cleanupMode = cleanupMode;
         }
     }
 

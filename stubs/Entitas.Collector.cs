@@ -18,8 +18,6 @@ namespace Entitas {
     public interface ICollector {
 
         int count { get; }
-        void Activate();
-        void Deactivate();
         void ClearCollectedEntities();
     }
 
@@ -38,10 +36,6 @@ namespace Entitas {
         readonly IGroup<TEntity>[] _groups;
         readonly GroupEvent[] _groupEvents;
         readonly GroupChanged<TEntity> _addEntityCache;
-
-        public Collector(IGroup<TEntity> group, GroupEvent groupEvent)
-            : this(new[] { group }, new[] { groupEvent }) {
-        }
 
         public Collector(IGroup<TEntity>[] groups, GroupEvent[] groupEvents) {
             if (groups.Length != groupEvents.Length) {
@@ -77,14 +71,6 @@ namespace Entitas {
                         break;
                 }
             }
-        }
-
-        public void Deactivate() {
-            foreach (var group in _groups) {
-                group.OnEntityAdded -= _addEntityCache;
-                group.OnEntityRemoved -= _addEntityCache;
-            }
-            ClearCollectedEntities();
         }
 
         public void ClearCollectedEntities() {

@@ -8,31 +8,20 @@ namespace Entitas {
 
         public readonly string name;
         public readonly string[] componentNames;
-        public readonly Type[] componentTypes;
 
         public ContextInfo(string name, string[] componentNames, Type[] componentTypes) {
             this.name = name;
             this.componentNames = componentNames;
-            this.componentTypes = componentTypes;
         }
     }
 
     public interface IContext {
 
-        ContextInfo contextInfo { get; }
-        int totalComponents { get; }
-        int count { get; }
-
-        void DestroyAllEntities();
-        void AddEntityIndex(IEntityIndex entityIndex);
-        IEntityIndex GetEntityIndex(string name);
         void Reset();
     }
 
     public interface IContext<TEntity> : IContext where TEntity : class, IEntity {
 
-        TEntity CreateEntity();
-        TEntity[] GetEntities();
         IGroup<TEntity> GetGroup(IMatcher<TEntity> matcher);
     }
 
@@ -79,10 +68,6 @@ namespace Entitas {
             _cachedEntityReleased = onEntityReleased;
             _cachedDestroyEntity = onDestroyEntity;
         }
-
-        public ContextInfo contextInfo { get { return _contextInfo; } }
-        public int totalComponents { get { return _totalComponents; } }
-        public int count { get { return _entities.Count; } }
 
         public TEntity CreateEntity() {
             TEntity entity;

@@ -14,27 +14,11 @@ namespace Entitas {
 
     public interface IEntity : IAERC {
 
-        event EntityComponentChanged OnComponentAdded;
-        event EntityComponentChanged OnComponentRemoved;
-        event EntityComponentReplaced OnComponentReplaced;
-        event EntityEvent OnEntityReleased;
-        event EntityEvent OnDestroyEntity;
-
-        int creationIndex { get; }
-        int totalComponents { get; }
         bool isEnabled { get; }
 
-        void AddComponent(int index, IComponent component);
-        void RemoveComponent(int index);
-        void ReplaceComponent(int index, IComponent component);
         IComponent GetComponent(int index);
-        bool HasComponent(int index);
         bool HasComponents(int[] indices);
         bool HasAnyComponent(int[] indices);
-        void RemoveAllComponents();
-        Stack<IComponent> GetComponentPool(int index);
-        IComponent CreateComponent(int index, Type type);
-        void Destroy();
     }
 
     public class Entity : IEntity {
@@ -46,21 +30,17 @@ namespace Entitas {
         public event EntityEvent OnDestroyEntity;
 
         int _creationIndex;
-        int _totalComponents;
         bool _isEnabled;
         IComponent[] _components;
         Stack<IComponent>[] _componentPools;
         ContextInfo _contextInfo;
         IAERC _aerc;
 
-        public int creationIndex { get { return _creationIndex; } }
-        public int totalComponents { get { return _totalComponents; } }
         public bool isEnabled { get { return _isEnabled; } }
         public int retainCount { get { return _aerc.retainCount; } }
 
         internal void Initialize(int creationIndex, int totalComponents, Stack<IComponent>[] componentPools, ContextInfo contextInfo, IAERC aerc) {
             _creationIndex = creationIndex;
-            _totalComponents = totalComponents;
             _components = new IComponent[totalComponents];
             _componentPools = componentPools;
             _contextInfo = contextInfo;

@@ -7,8 +7,6 @@ namespace Entitas {
     public interface IEntityIndex {
 
         string name { get; }
-        void Activate();
-        void Deactivate();
     }
 
     /// <summary>
@@ -44,15 +42,6 @@ namespace Entitas {
                 var component = indices.Length == 1 ? entity.GetComponent(indices[0]) : null;
                 addEntity(entity, component);
             }
-        }
-
-        public void Deactivate() {
-            _group.OnEntityAdded -= onEntityAdded;
-            _group.OnEntityRemoved -= onEntityRemoved;
-            foreach (var entity in _index.Values) {
-                entity.Release(this);
-            }
-            _index.Clear();
         }
 
         public TEntity GetEntity(TKey key) {

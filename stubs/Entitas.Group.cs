@@ -5,7 +5,6 @@ using System.Collections.Generic;
 namespace Entitas {
 
     public delegate void GroupChanged<TEntity>(IGroup<TEntity> group, TEntity entity, int index, IComponent component) where TEntity : class, IEntity;
-    public delegate void GroupUpdated<TEntity>(IGroup<TEntity> group, TEntity entity, int index, IComponent previousComponent, IComponent newComponent) where TEntity : class, IEntity;
 
     public enum GroupEvent : byte {
         Added,
@@ -17,12 +16,10 @@ namespace Entitas {
 
         event GroupChanged<TEntity> OnEntityAdded;
         event GroupChanged<TEntity> OnEntityRemoved;
-        event GroupUpdated<TEntity> OnEntityUpdated;
 
         int count { get; }
         IMatcher<TEntity> matcher { get; }
 
-        bool ContainsEntity(TEntity entity);
         TEntity[] GetEntities();
         List<TEntity> GetEntities(List<TEntity> buffer);
         TEntity GetSingleEntity();
@@ -32,7 +29,6 @@ namespace Entitas {
 
         public event GroupChanged<TEntity> OnEntityAdded;
         public event GroupChanged<TEntity> OnEntityRemoved;
-        public event GroupUpdated<TEntity> OnEntityUpdated;
 
         readonly IMatcher<TEntity> _matcher;
         readonly HashSet<TEntity> _entities = new HashSet<TEntity>();
@@ -73,9 +69,6 @@ namespace Entitas {
             if (OnEntityAdded != null) {
                 OnEntityAdded(this, entity, index, newComponent);
             }
-            if (OnEntityUpdated != null) {
-                OnEntityUpdated(this, entity, index, previousComponent, newComponent);
-            }
         }
 
         bool addEntity(TEntity entity) {
@@ -94,10 +87,6 @@ namespace Entitas {
             _entitiesCache = null;
             _singleEntityCache = null;
             return true;
-        }
-
-        public bool ContainsEntity(TEntity entity) {
-            return _entities.Contains(entity);
         }
 
         public TEntity[] GetEntities() {
@@ -129,10 +118,6 @@ namespace Entitas {
                 }
             }
             return _singleEntityCache;
-        }
-
-        public HashSet<TEntity>.Enumerator GetEnumerator() {
-            return _entities.GetEnumerator();
         }
 
         IEnumerator<TEntity> IEnumerable<TEntity>.GetEnumerator() {

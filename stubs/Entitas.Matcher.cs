@@ -12,10 +12,6 @@ namespace Entitas {
     }
 
     public interface ICompoundMatcher<TEntity> : IMatcher<TEntity> where TEntity : class, IEntity {
-
-        int[] allOfIndices { get; }
-        int[] anyOfIndices { get; }
-        int[] noneOfIndices { get; }
     }
 
     public interface INoneOfMatcher<TEntity> : ICompoundMatcher<TEntity> where TEntity : class, IEntity {
@@ -28,9 +24,6 @@ namespace Entitas {
     }
 
     public interface IAllOfMatcher<TEntity> : IAnyOfMatcher<TEntity> where TEntity : class, IEntity {
-
-        IAnyOfMatcher<TEntity> AnyOf(params int[] indices);
-        IAnyOfMatcher<TEntity> AnyOf(params IMatcher<TEntity>[] matchers);
     }
 
     /// <summary>
@@ -60,10 +53,6 @@ namespace Entitas {
             }
         }
 
-        public int[] allOfIndices { get { return _allOfIndices; } }
-        public int[] anyOfIndices { get { return _anyOfIndices; } }
-        public int[] noneOfIndices { get { return _noneOfIndices; } }
-
         public static IAllOfMatcher<TEntity> AllOf(params int[] indices) {
             var matcher = new Matcher<TEntity>();
             matcher._allOfIndices = distinct(indices);
@@ -86,17 +75,6 @@ namespace Entitas {
             var matcher = (Matcher<TEntity>)AnyOf(indicesOf(matchers));
             matcher.takeNames(matchers);
             return matcher;
-        }
-
-        IAnyOfMatcher<TEntity> IAllOfMatcher<TEntity>.AnyOf(params int[] indices) {
-            _anyOfIndices = distinct(indices);
-            changed();
-            return this;
-        }
-
-        IAnyOfMatcher<TEntity> IAllOfMatcher<TEntity>.AnyOf(params IMatcher<TEntity>[] matchers) {
-            takeNames(matchers);
-            return ((IAllOfMatcher<TEntity>)this).AnyOf(indicesOf(matchers));
         }
 
         INoneOfMatcher<TEntity> IAnyOfMatcher<TEntity>.NoneOf(params int[] indices) {

@@ -18,14 +18,7 @@ namespace Entitas {
         void Cleanup();
     }
 
-    public interface ITearDownSystem : ISystem {
-        void TearDown();
-    }
-
     public interface IReactiveSystem : IExecuteSystem {
-        void Activate();
-        void Deactivate();
-        void Clear();
     }
 
     /// <summary>
@@ -41,25 +34,9 @@ namespace Entitas {
             _collector = GetTrigger(context);
         }
 
-        protected ReactiveSystem(ICollector<TEntity> collector) {
-            _collector = collector;
-        }
-
         protected abstract ICollector<TEntity> GetTrigger(IContext<TEntity> context);
         protected abstract bool Filter(TEntity entity);
         protected abstract void Execute(List<TEntity> entities);
-
-        public void Activate() {
-            _collector.Activate();
-        }
-
-        public void Deactivate() {
-            _collector.Deactivate();
-        }
-
-        public void Clear() {
-            _collector.ClearCollectedEntities();
-        }
 
         public void Execute() {
             if (_collector.count == 0) {
@@ -94,12 +71,11 @@ namespace Entitas {
     /// <summary>
     /// Runs its systems in the order they were added; a Systems can hold other Systems.
     /// </summary>
-    public class Systems : IInitializeSystem, IExecuteSystem, ICleanupSystem, ITearDownSystem {
+    public class Systems : IInitializeSystem, IExecuteSystem, ICleanupSystem {
 
         protected readonly List<IInitializeSystem> _initializeSystems = new List<IInitializeSystem>();
         protected readonly List<IExecuteSystem> _executeSystems = new List<IExecuteSystem>();
         protected readonly List<ICleanupSystem> _cleanupSystems = new List<ICleanupSystem>();
-        protected readonly List<ITearDownSystem> _tearDownSystems = new List<ITearDownSystem>();
 
         public virtual Systems Add(ISystem system) {
             var initializeSystem = system as IInitializeSystem;
@@ -113,10 +89,6 @@ namespace Entitas {
             var cleanupSystem = system as ICleanupSystem;
             if (cleanupSystem != null) {
                 _cleanupSystems.Add(cleanupSystem);
-            }
-            var tearDownSystem = system as ITearDownSystem;
-            if (tearDownSystem != null) {
-                _tearDownSystems.Add(tearDownSystem);
             }
             return this;
         }
@@ -136,51 +108,6 @@ namespace Entitas {
         public virtual void Cleanup() {
             for (int i = 0; i < _cleanupSystems.Count; i++) {
                 _cleanupSystems[i].Cleanup();
-            }
-        }
-
-        public virtual void TearDown() {
-            for (int i = 0; i < _tearDownSystems.Count; i++) {
-                _tearDownSystems[i].TearDown();
-            }
-        }
-
-        public void ActivateReactiveSystems() {
-            foreach (var system in _executeSystems) {
-                var reactiveSystem = system as IReactiveSystem;
-                if (reactiveSystem != null) {
-                    reactiveSystem.Activate();
-                }
-                var nested = system as Systems;
-                if (nested != null) {
-                    nested.ActivateReactiveSystems();
-                }
-            }
-        }
-
-        public void DeactivateReactiveSystems() {
-            foreach (var system in _executeSystems) {
-                var reactiveSystem = system as IReactiveSystem;
-                if (reactiveSystem != null) {
-                    reactiveSystem.Deactivate();
-                }
-                var nested = system as Systems;
-                if (nested != null) {
-                    nested.DeactivateReactiveSystems();
-                }
-            }
-        }
-
-        public void ClearReactiveSystems() {
-            foreach (var system in _executeSystems) {
-                var reactiveSystem = system as IReactiveSystem;
-                if (reactiveSystem != null) {
-                    reactiveSystem.Clear();
-                }
-                var nested = system as Systems;
-                if (nested != null) {
-                    nested.ClearReactiveSystems();
-                }
             }
         }
     }

@@ -9,8 +9,6 @@ namespace Entitas.VisualDebugging.Unity {
             _name = name ?? GetType().Name;
         }
 
-        public string name { get { return _name; } }
-
         public override string ToString() {
             return _name;
         }
@@ -20,8 +18,5 @@ namespace Entitas.VisualDebugging.Unity {
 public class Feature : Entitas.VisualDebugging.Unity.DebugSystems {
 
     public Feature() : base(null) {
-    }
-
-    public Feature(string name) : base(name) {
     }
 }

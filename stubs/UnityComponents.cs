@@ -21,11 +21,7 @@ namespace UnityEngine
 
         public T GetComponent<T>() => _gameObject.GetComponent<T>();
 
-        public Component GetComponent(Type type) => _gameObject.GetComponent(type);
-
         public T GetComponentInChildren<T>(bool includeInactive = false) => _gameObject.GetComponentInChildren<T>(includeInactive);
-
-        public T[] GetComponentsInChildren<T>(bool includeInactive = false) => _gameObject.GetComponentsInChildren<T>(includeInactive);
     }
 
     public class Behaviour : Component
@@ -50,8 +46,6 @@ namespace UnityEngine
                 }
             }
         }
-
-        public bool isActiveAndEnabled => _enabled && gameObject.activeInHierarchy;
 
         internal void SetEnabledRaw(bool value) => _enabled = value;
     }
@@ -89,7 +83,6 @@ namespace UnityEngine
         public Vector3 localEulerAngles
         {
             get => Normalize(_localEulerAngles);
-            set => _localEulerAngles = value;
         }
 
         public Vector3 eulerAngles
@@ -113,11 +106,9 @@ namespace UnityEngine
             return wrapped < 0f ? wrapped + 360f : wrapped;
         }
 
-        /// <summary>Setting it is SetParent: local position, scale and angles are kept.</summary>
         public Transform parent
         {
             get => _parent;
-            set => SetParent(value);
         }
 
         public void SetParent(Transform parent)

@@ -1,14 +1,12 @@
 // Stands in for UnityEngine.JsonUtility: reads JSON into the fields Unity serializes.
 using System;
-using System.Collections;
-using System.Collections.Generic;
 using System.Text.Json;
 
 namespace UnityEngine
 {
     /// <summary>
     /// Keys are field names (public or [SerializeField], base classes included). Values: numbers, bools,
-    /// strings, enums as numbers, arrays, List&lt;T&gt;, nested [Serializable] types and the engine structs as
+    /// strings, enums as numbers, arrays, nested [Serializable] types and the engine structs as
     /// objects ({"x":1,"y":2}, {"r":1,"g":0,"b":0,"a":1}, {"x":0,"y":0,"width":2,"height":1}).
     /// Keys without a field are ignored; fields without a key keep their value.
     /// </summary>
@@ -110,18 +108,6 @@ namespace UnityEngine
                 }
 
                 return array;
-            }
-
-            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
-            {
-                var elementType = type.GetGenericArguments()[0];
-                var list = (IList)Activator.CreateInstance(type);
-                foreach (var item in json.EnumerateArray())
-                {
-                    list.Add(Read(item, elementType, null, fieldName));
-                }
-
-                return list;
             }
 
             if (SerializedFields.IsSerializable(type))

@@ -1,6 +1,5 @@
 // Stands in for UnityEngine.Object: names, Instantiate (hierarchy clone with reference remapping), deferred Destroy, null semantics.
 using System;
-using System.Collections;
 using System.Collections.Generic;
 using System.Reflection;
 
@@ -21,17 +20,12 @@ namespace UnityEngine
             set => _name = value;
         }
 
-        public static Object Instantiate(Object original) => Cloner.Clone(original, null);
-        public static Object Instantiate(Object original, Transform parent) => Cloner.Clone(original, parent);
-        public static T Instantiate<T>(T original) where T : Object => (T)Cloner.Clone(original, null);
         public static T Instantiate<T>(T original, Transform parent) where T : Object => (T)Cloner.Clone(original, parent);
 
         /// <summary>Takes effect at the end of the current (or next) frame.</summary>
         public static void Destroy(Object obj) => PlayerLoop.QueueDestroy(obj);
 
         private static bool IsAlive(Object o) => (object)o != null && !o._destroyed;
-
-        public static implicit operator bool(Object exists) => IsAlive(exists);
 
         // A destroyed object compares equal to null, as in Unity.
         public static bool operator ==(Object x, Object y)
@@ -148,11 +142,6 @@ namespace UnityEngine
                 return t.GetArrayRank() == 1 && IsSerializable(t.GetElementType());
             }
 
-            if (t.IsGenericType && t.GetGenericTypeDefinition() == typeof(List<>))
-            {
-                return IsSerializable(t.GetGenericArguments()[0]);
-            }
-
             if (t.Assembly == typeof(object).Assembly || t.IsAbstract || t.IsInterface || typeof(Delegate).IsAssignableFrom(t))
             {
                 return false;
@@ -252,17 +241,6 @@ namespace UnityEngine
             }
 
             var type = value.GetType();
-            if (type.IsGenericType && type.GetGenericTypeDefinition() == typeof(List<>))
-            {
-                var listCopy = (IList)Activator.CreateInstance(type);
-                foreach (var item in (IList)value)
-                {
-                    listCopy.Add(CloneValue(item, map));
-                }
-
-                return listCopy;
-            }
-
             if (!type.IsValueType && type.Assembly != typeof(Object).Assembly && SerializedFields.IsSerializable(type))
             {
                 // A nested [Serializable] class is copied, not shared, as Unity's serializer does.

@@ -19,7 +19,6 @@ namespace UnityEngine
         public static void RunFrame(float deltaTime)
         {
             Time.deltaTime = deltaTime;
-            Time.time += deltaTime;
 
             var behaviours = _behaviours.ToArray();
             foreach (var behaviour in behaviours)
@@ -89,11 +88,9 @@ namespace UnityEngine
             _gameObjects.Clear();
             _behaviours.Clear();
             _pendingDestroy.Clear();
-            Time.time = 0f;
             Time.deltaTime = 0f;
             Input.EndFrame();
             Resources.Clear();
-            SceneManagement.SceneManager.Reset();
             DG.Tweening.DOTween.Clear();
             MaxSdk.Reset();
         }
@@ -292,9 +289,6 @@ namespace UnityEngine
     {
         /// <summary>Seconds of the current frame, as given to PlayerLoop.RunFrame.</summary>
         public static float deltaTime { get; internal set; }
-
-        /// <summary>Seconds since the start (the sum of all frames' delta times).</summary>
-        public static float time { get; internal set; }
     }
 
     public static class Input
@@ -316,15 +310,11 @@ namespace UnityEngine
     public static class Debug
     {
         public static void Log(object message) => Console.Out.WriteLine(message);
-
-        public static void LogWarning(object message) => Console.Out.WriteLine("Warning: " + message);
-
-        public static void LogError(object message) => Console.Out.WriteLine("Error: " + message);
     }
 
     public static class Application
     {
-        /// <summary>The bundle identifier; the host may set it before the game reads it.</summary>
-        public static string identifier { get; set; } = "com.studio.puzzle";
+        /// <summary>The bundle identifier.</summary>
+        public static string identifier { get; } = "com.studio.puzzle";
     }
 }

@@ -1,5 +1,4 @@
-// Stands in for UnityEngine.Renderer, Material, Sprite (a named blank image) and ParticleSystem (logs Play/Stop).
-using System;
+// Stands in for UnityEngine.Renderer, Material, Sprite (a named blank image) and ParticleSystem.
 
 namespace UnityEngine
 {
@@ -31,11 +30,6 @@ namespace UnityEngine
         public Material sharedMaterial
         {
             get => _sharedMaterial;
-            set
-            {
-                _sharedMaterial = value;
-                _materialOwnerId = 0;
-            }
         }
 
         public Material material
@@ -49,11 +43,6 @@ namespace UnityEngine
                 }
 
                 return _sharedMaterial;
-            }
-            set
-            {
-                _sharedMaterial = value;
-                _materialOwnerId = _instanceId;
             }
         }
     }
@@ -69,18 +58,5 @@ namespace UnityEngine
 
     public class ParticleSystem : Component
     {
-        public bool isPlaying { get; private set; }
-
-        public void Play()
-        {
-            isPlaying = true;
-            Console.Out.WriteLine($"ParticleSystem {name} plays");
-        }
-
-        public void Stop()
-        {
-            isPlaying = false;
-            Console.Out.WriteLine($"ParticleSystem {name} stops");
-        }
     }
 }

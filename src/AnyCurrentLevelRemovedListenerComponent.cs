@@ -1,3 +1,2 @@
 public sealed class AnyCurrentLevelRemovedListenerComponent : Entitas.IComponent {
-    public System.Collections.Generic.List<IAnyCurrentLevelRemovedListener> value;
 }

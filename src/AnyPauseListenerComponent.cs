@@ -1,3 +1,2 @@
 public sealed class AnyPauseListenerComponent : Entitas.IComponent {
-    public System.Collections.Generic.List<IAnyPauseListener> value;
 }

@@ -1,3 +1,2 @@
 public sealed class AnyPauseRemovedListenerComponent : Entitas.IComponent {
-    public System.Collections.Generic.List<IAnyPauseRemovedListener> value;
 }

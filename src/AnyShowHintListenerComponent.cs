@@ -1,3 +1,2 @@
 public sealed class AnyShowHintListenerComponent : Entitas.IComponent {
-    public System.Collections.Generic.List<IAnyShowHintListener> value;
 }

@@ -1,3 +1,2 @@
 public sealed class AnyShowHintRemovedListenerComponent : Entitas.IComponent {
-    public System.Collections.Generic.List<IAnyShowHintRemovedListener> value;
 }

@@ -1,24 +1,12 @@
 public sealed class AudioEntity : Entitas.Entity {
 
     public AudioComponent audio { get { return (AudioComponent)GetComponent(AudioComponentsLookup.Audio); } }
-    public bool hasAudio { get { return HasComponent(AudioComponentsLookup.Audio); } }
 
     public void AddAudio(UnityEngine.AudioClip newValue) {
         var index = AudioComponentsLookup.Audio;
         var component = (AudioComponent)CreateComponent(index, typeof(AudioComponent));
         component.Value = newValue;
         AddComponent(index, component);
-    }
-
-    public void ReplaceAudio(UnityEngine.AudioClip newValue) {
-        var index = AudioComponentsLookup.Audio;
-        var component = (AudioComponent)CreateComponent(index, typeof(AudioComponent));
-        component.Value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveAudio() {
-        RemoveComponent(AudioComponentsLookup.Audio);
     }
 
     public VolumeComponent volume { get { return (VolumeComponent)GetComponent(AudioComponentsLookup.Volume); } }
@@ -29,16 +17,5 @@ public sealed class AudioEntity : Entitas.Entity {
         var component = (VolumeComponent)CreateComponent(index, typeof(VolumeComponent));
         component.Value = newValue;
         AddComponent(index, component);
-    }
-
-    public void ReplaceVolume(float newValue) {
-        var index = AudioComponentsLookup.Volume;
-        var component = (VolumeComponent)CreateComponent(index, typeof(VolumeComponent));
-        component.Value = newValue;
-        ReplaceComponent(index, component);
-    }
-
-    public void RemoveVolume() {
-        RemoveComponent(AudioComponentsLookup.Volume);
     }
 }

@@ -20,8 +20,6 @@ public partial class Contexts {
     public GameStateContext gameState { get; set; }
     public InputContext input { get; set; }
 
-    public Entitas.IContext[] allContexts { get { return new Entitas.IContext [] { app, audio, config, game, gameState, input }; } }
-
     public Contexts() {
         app = new AppContext();
         audio = new AudioContext();
@@ -37,13 +35,6 @@ public partial class Contexts {
 
         foreach (var postConstructor in postConstructors) {
             postConstructor.Invoke(this, null);
-        }
-    }
-
-    public void Reset() {
-        var contexts = allContexts;
-        for (int i = 0; i < contexts.Length; i++) {
-            contexts[i].Reset();
         }
     }
 

@@ -19,13 +19,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     public AnyCloseAllPopupsListenerComponent anyCloseAllPopupsListener { get { return (AnyCloseAllPopupsListenerComponent)GetComponent(GameComponentsLookup.AnyCloseAllPopupsListener); } }
     public bool hasAnyCloseAllPopupsListener { get { return HasComponent(GameComponentsLookup.AnyCloseAllPopupsListener); } }
 
-    public void AddAnyCloseAllPopupsListener(System.Collections.Generic.List<IAnyCloseAllPopupsListener> newValue) {
-        var index = GameComponentsLookup.AnyCloseAllPopupsListener;
-        var component = (AnyCloseAllPopupsListenerComponent)CreateComponent(index, typeof(AnyCloseAllPopupsListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
     public void ReplaceAnyCloseAllPopupsListener(System.Collections.Generic.List<IAnyCloseAllPopupsListener> newValue) {
         var index = GameComponentsLookup.AnyCloseAllPopupsListener;
         var component = (AnyCloseAllPopupsListenerComponent)CreateComponent(index, typeof(AnyCloseAllPopupsListenerComponent));
@@ -43,13 +36,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
 
     public AnyCurrentLevelListenerComponent anyCurrentLevelListener { get { return (AnyCurrentLevelListenerComponent)GetComponent(GameComponentsLookup.AnyCurrentLevelListener); } }
     public bool hasAnyCurrentLevelListener { get { return HasComponent(GameComponentsLookup.AnyCurrentLevelListener); } }
-
-    public void AddAnyCurrentLevelListener(System.Collections.Generic.List<IAnyCurrentLevelListener> newValue) {
-        var index = GameComponentsLookup.AnyCurrentLevelListener;
-        var component = (AnyCurrentLevelListenerComponent)CreateComponent(index, typeof(AnyCurrentLevelListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
 
     public void ReplaceAnyCurrentLevelListener(System.Collections.Generic.List<IAnyCurrentLevelListener> newValue) {
         var index = GameComponentsLookup.AnyCurrentLevelListener;
@@ -71,13 +57,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     public AnyLevelCompleteListenerComponent anyLevelCompleteListener { get { return (AnyLevelCompleteListenerComponent)GetComponent(GameComponentsLookup.AnyLevelCompleteListener); } }
     public bool hasAnyLevelCompleteListener { get { return HasComponent(GameComponentsLookup.AnyLevelCompleteListener); } }
 
-    public void AddAnyLevelCompleteListener(System.Collections.Generic.List<IAnyLevelCompleteListener> newValue) {
-        var index = GameComponentsLookup.AnyLevelCompleteListener;
-        var component = (AnyLevelCompleteListenerComponent)CreateComponent(index, typeof(AnyLevelCompleteListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
     public void ReplaceAnyLevelCompleteListener(System.Collections.Generic.List<IAnyLevelCompleteListener> newValue) {
         var index = GameComponentsLookup.AnyLevelCompleteListener;
         var component = (AnyLevelCompleteListenerComponent)CreateComponent(index, typeof(AnyLevelCompleteListenerComponent));
@@ -95,13 +74,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
 
     public AnyLevelFailedListenerComponent anyLevelFailedListener { get { return (AnyLevelFailedListenerComponent)GetComponent(GameComponentsLookup.AnyLevelFailedListener); } }
     public bool hasAnyLevelFailedListener { get { return HasComponent(GameComponentsLookup.AnyLevelFailedListener); } }
-
-    public void AddAnyLevelFailedListener(System.Collections.Generic.List<IAnyLevelFailedListener> newValue) {
-        var index = GameComponentsLookup.AnyLevelFailedListener;
-        var component = (AnyLevelFailedListenerComponent)CreateComponent(index, typeof(AnyLevelFailedListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
 
     public void ReplaceAnyLevelFailedListener(System.Collections.Generic.List<IAnyLevelFailedListener> newValue) {
         var index = GameComponentsLookup.AnyLevelFailedListener;
@@ -121,13 +93,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     public AnyLevelFailedRemovedListenerComponent anyLevelFailedRemovedListener { get { return (AnyLevelFailedRemovedListenerComponent)GetComponent(GameComponentsLookup.AnyLevelFailedRemovedListener); } }
     public bool hasAnyLevelFailedRemovedListener { get { return HasComponent(GameComponentsLookup.AnyLevelFailedRemovedListener); } }
 
-    public void AddAnyLevelFailedRemovedListener(System.Collections.Generic.List<IAnyLevelFailedRemovedListener> newValue) {
-        var index = GameComponentsLookup.AnyLevelFailedRemovedListener;
-        var component = (AnyLevelFailedRemovedListenerComponent)CreateComponent(index, typeof(AnyLevelFailedRemovedListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
     public void ReplaceAnyLevelFailedRemovedListener(System.Collections.Generic.List<IAnyLevelFailedRemovedListener> newValue) {
         var index = GameComponentsLookup.AnyLevelFailedRemovedListener;
         var component = (AnyLevelFailedRemovedListenerComponent)CreateComponent(index, typeof(AnyLevelFailedRemovedListenerComponent));
@@ -145,13 +110,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
 
     public AnyLevelStepsListenerComponent anyLevelStepsListener { get { return (AnyLevelStepsListenerComponent)GetComponent(GameComponentsLookup.AnyLevelStepsListener); } }
     public bool hasAnyLevelStepsListener { get { return HasComponent(GameComponentsLookup.AnyLevelStepsListener); } }
-
-    public void AddAnyLevelStepsListener(System.Collections.Generic.List<IAnyLevelStepsListener> newValue) {
-        var index = GameComponentsLookup.AnyLevelStepsListener;
-        var component = (AnyLevelStepsListenerComponent)CreateComponent(index, typeof(AnyLevelStepsListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
 
     public void ReplaceAnyLevelStepsListener(System.Collections.Generic.List<IAnyLevelStepsListener> newValue) {
         var index = GameComponentsLookup.AnyLevelStepsListener;
@@ -173,13 +131,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     public AnyTutorialListenerComponent anyTutorialListener { get { return (AnyTutorialListenerComponent)GetComponent(GameComponentsLookup.AnyTutorialListener); } }
     public bool hasAnyTutorialListener { get { return HasComponent(GameComponentsLookup.AnyTutorialListener); } }
 
-    public void AddAnyTutorialListener(System.Collections.Generic.List<IAnyTutorialListener> newValue) {
-        var index = GameComponentsLookup.AnyTutorialListener;
-        var component = (AnyTutorialListenerComponent)CreateComponent(index, typeof(AnyTutorialListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
     public void ReplaceAnyTutorialListener(System.Collections.Generic.List<IAnyTutorialListener> newValue) {
         var index = GameComponentsLookup.AnyTutorialListener;
         var component = (AnyTutorialListenerComponent)CreateComponent(index, typeof(AnyTutorialListenerComponent));
@@ -198,13 +149,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     public AnyTutorialRemovedListenerComponent anyTutorialRemovedListener { get { return (AnyTutorialRemovedListenerComponent)GetComponent(GameComponentsLookup.AnyTutorialRemovedListener); } }
     public bool hasAnyTutorialRemovedListener { get { return HasComponent(GameComponentsLookup.AnyTutorialRemovedListener); } }
 
-    public void AddAnyTutorialRemovedListener(System.Collections.Generic.List<IAnyTutorialRemovedListener> newValue) {
-        var index = GameComponentsLookup.AnyTutorialRemovedListener;
-        var component = (AnyTutorialRemovedListenerComponent)CreateComponent(index, typeof(AnyTutorialRemovedListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
     public void ReplaceAnyTutorialRemovedListener(System.Collections.Generic.List<IAnyTutorialRemovedListener> newValue) {
         var index = GameComponentsLookup.AnyTutorialRemovedListener;
         var component = (AnyTutorialRemovedListenerComponent)CreateComponent(index, typeof(AnyTutorialRemovedListenerComponent));
@@ -222,13 +166,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
 
     public AnyTutorialStepListenerComponent anyTutorialStepListener { get { return (AnyTutorialStepListenerComponent)GetComponent(GameComponentsLookup.AnyTutorialStepListener); } }
     public bool hasAnyTutorialStepListener { get { return HasComponent(GameComponentsLookup.AnyTutorialStepListener); } }
-
-    public void AddAnyTutorialStepListener(System.Collections.Generic.List<IAnyTutorialStepListener> newValue) {
-        var index = GameComponentsLookup.AnyTutorialStepListener;
-        var component = (AnyTutorialStepListenerComponent)CreateComponent(index, typeof(AnyTutorialStepListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
 
     public void ReplaceAnyTutorialStepListener(System.Collections.Generic.List<IAnyTutorialStepListener> newValue) {
         var index = GameComponentsLookup.AnyTutorialStepListener;
@@ -328,10 +265,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveCurrentLevel() {
-        RemoveComponent(GameComponentsLookup.CurrentLevel);
-    }
-
     public bool isDestroyed {
         get { return HasComponent(GameComponentsLookup.Destroyed); }
         set {
@@ -393,13 +326,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     public FoldedListenerComponent foldedListener { get { return (FoldedListenerComponent)GetComponent(GameComponentsLookup.FoldedListener); } }
     public bool hasFoldedListener { get { return HasComponent(GameComponentsLookup.FoldedListener); } }
 
-    public void AddFoldedListener(System.Collections.Generic.List<IFoldedListener> newValue) {
-        var index = GameComponentsLookup.FoldedListener;
-        var component = (FoldedListenerComponent)CreateComponent(index, typeof(FoldedListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
     public void ReplaceFoldedListener(System.Collections.Generic.List<IFoldedListener> newValue) {
         var index = GameComponentsLookup.FoldedListener;
         var component = (FoldedListenerComponent)CreateComponent(index, typeof(FoldedListenerComponent));
@@ -436,13 +362,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
 
     public GameDestroyedListenerComponent gameDestroyedListener { get { return (GameDestroyedListenerComponent)GetComponent(GameComponentsLookup.GameDestroyedListener); } }
     public bool hasGameDestroyedListener { get { return HasComponent(GameComponentsLookup.GameDestroyedListener); } }
-
-    public void AddGameDestroyedListener(System.Collections.Generic.List<IGameDestroyedListener> newValue) {
-        var index = GameComponentsLookup.GameDestroyedListener;
-        var component = (GameDestroyedListenerComponent)CreateComponent(index, typeof(GameDestroyedListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
 
     public void ReplaceGameDestroyedListener(System.Collections.Generic.List<IGameDestroyedListener> newValue) {
         var index = GameComponentsLookup.GameDestroyedListener;
@@ -495,13 +414,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     public GridPositionListenerComponent gridPositionListener { get { return (GridPositionListenerComponent)GetComponent(GameComponentsLookup.GridPositionListener); } }
     public bool hasGridPositionListener { get { return HasComponent(GameComponentsLookup.GridPositionListener); } }
 
-    public void AddGridPositionListener(System.Collections.Generic.List<IGridPositionListener> newValue) {
-        var index = GameComponentsLookup.GridPositionListener;
-        var component = (GridPositionListenerComponent)CreateComponent(index, typeof(GridPositionListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
     public void ReplaceGridPositionListener(System.Collections.Generic.List<IGridPositionListener> newValue) {
         var index = GameComponentsLookup.GridPositionListener;
         var component = (GridPositionListenerComponent)CreateComponent(index, typeof(GridPositionListenerComponent));
@@ -533,12 +445,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         component.Value = newValue;
         ReplaceComponent(index, component);
     }
-
-    public void RemoveGridSize() {
-        RemoveComponent(GameComponentsLookup.GridSize);
-    }
-
-    public HintComponent hint { get { return (HintComponent)GetComponent(GameComponentsLookup.Hint); } }
 
     public bool isLevelComplete {
         get { return HasComponent(GameComponentsLookup.LevelComplete); }
@@ -579,7 +485,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     }
 
     public LevelsConfigComponent levelsConfig { get { return (LevelsConfigComponent)GetComponent(GameComponentsLookup.LevelsConfig); } }
-    public bool hasLevelsConfig { get { return HasComponent(GameComponentsLookup.LevelsConfig); } }
 
     public void AddLevelsConfig(LevelData[] newValue) {
         var index = GameComponentsLookup.LevelsConfig;
@@ -595,12 +500,7 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveLevelsConfig() {
-        RemoveComponent(GameComponentsLookup.LevelsConfig);
-    }
-
     public LevelShapeComponent levelShape { get { return (LevelShapeComponent)GetComponent(GameComponentsLookup.LevelShape); } }
-    public bool hasLevelShape { get { return HasComponent(GameComponentsLookup.LevelShape); } }
 
     public void AddLevelShape(System.Collections.Generic.HashSet<UnityEngine.Vector2Int> newTiles) {
         var index = GameComponentsLookup.LevelShape;
@@ -614,10 +514,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         var component = (LevelShapeComponent)CreateComponent(index, typeof(LevelShapeComponent));
         component.Tiles = newTiles;
         ReplaceComponent(index, component);
-    }
-
-    public void RemoveLevelShape() {
-        RemoveComponent(GameComponentsLookup.LevelShape);
     }
 
     public LevelStepsComponent levelSteps { get { return (LevelStepsComponent)GetComponent(GameComponentsLookup.LevelSteps); } }
@@ -635,10 +531,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         var component = (LevelStepsComponent)CreateComponent(index, typeof(LevelStepsComponent));
         component.Value = newValue;
         ReplaceComponent(index, component);
-    }
-
-    public void RemoveLevelSteps() {
-        RemoveComponent(GameComponentsLookup.LevelSteps);
     }
 
     public bool isMainMenu {
@@ -763,10 +655,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveTileColors() {
-        RemoveComponent(GameComponentsLookup.TileColors);
-    }
-
     public bool isTileComplete {
         get { return HasComponent(GameComponentsLookup.TileComplete); }
         set {
@@ -788,13 +676,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
 
     public TileCompleteListenerComponent tileCompleteListener { get { return (TileCompleteListenerComponent)GetComponent(GameComponentsLookup.TileCompleteListener); } }
     public bool hasTileCompleteListener { get { return HasComponent(GameComponentsLookup.TileCompleteListener); } }
-
-    public void AddTileCompleteListener(System.Collections.Generic.List<ITileCompleteListener> newValue) {
-        var index = GameComponentsLookup.TileCompleteListener;
-        var component = (TileCompleteListenerComponent)CreateComponent(index, typeof(TileCompleteListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
 
     public void ReplaceTileCompleteListener(System.Collections.Generic.List<ITileCompleteListener> newValue) {
         var index = GameComponentsLookup.TileCompleteListener;
@@ -852,13 +733,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     public TileFilledListenerComponent tileFilledListener { get { return (TileFilledListenerComponent)GetComponent(GameComponentsLookup.TileFilledListener); } }
     public bool hasTileFilledListener { get { return HasComponent(GameComponentsLookup.TileFilledListener); } }
 
-    public void AddTileFilledListener(System.Collections.Generic.List<ITileFilledListener> newValue) {
-        var index = GameComponentsLookup.TileFilledListener;
-        var component = (TileFilledListenerComponent)CreateComponent(index, typeof(TileFilledListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
     public void ReplaceTileFilledListener(System.Collections.Generic.List<ITileFilledListener> newValue) {
         var index = GameComponentsLookup.TileFilledListener;
         var component = (TileFilledListenerComponent)CreateComponent(index, typeof(TileFilledListenerComponent));
@@ -876,13 +750,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
 
     public TileFilledRemovedListenerComponent tileFilledRemovedListener { get { return (TileFilledRemovedListenerComponent)GetComponent(GameComponentsLookup.TileFilledRemovedListener); } }
     public bool hasTileFilledRemovedListener { get { return HasComponent(GameComponentsLookup.TileFilledRemovedListener); } }
-
-    public void AddTileFilledRemovedListener(System.Collections.Generic.List<ITileFilledRemovedListener> newValue) {
-        var index = GameComponentsLookup.TileFilledRemovedListener;
-        var component = (TileFilledRemovedListenerComponent)CreateComponent(index, typeof(TileFilledRemovedListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
 
     public void ReplaceTileFilledRemovedListener(System.Collections.Generic.List<ITileFilledRemovedListener> newValue) {
         var index = GameComponentsLookup.TileFilledRemovedListener;
@@ -912,13 +779,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     public TileHintIndexListenerComponent tileHintIndexListener { get { return (TileHintIndexListenerComponent)GetComponent(GameComponentsLookup.TileHintIndexListener); } }
     public bool hasTileHintIndexListener { get { return HasComponent(GameComponentsLookup.TileHintIndexListener); } }
 
-    public void AddTileHintIndexListener(System.Collections.Generic.List<ITileHintIndexListener> newValue) {
-        var index = GameComponentsLookup.TileHintIndexListener;
-        var component = (TileHintIndexListenerComponent)CreateComponent(index, typeof(TileHintIndexListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
     public void ReplaceTileHintIndexListener(System.Collections.Generic.List<ITileHintIndexListener> newValue) {
         var index = GameComponentsLookup.TileHintIndexListener;
         var component = (TileHintIndexListenerComponent)CreateComponent(index, typeof(TileHintIndexListenerComponent));
@@ -937,13 +797,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
     public TileHintIndexRemovedListenerComponent tileHintIndexRemovedListener { get { return (TileHintIndexRemovedListenerComponent)GetComponent(GameComponentsLookup.TileHintIndexRemovedListener); } }
     public bool hasTileHintIndexRemovedListener { get { return HasComponent(GameComponentsLookup.TileHintIndexRemovedListener); } }
 
-    public void AddTileHintIndexRemovedListener(System.Collections.Generic.List<ITileHintIndexRemovedListener> newValue) {
-        var index = GameComponentsLookup.TileHintIndexRemovedListener;
-        var component = (TileHintIndexRemovedListenerComponent)CreateComponent(index, typeof(TileHintIndexRemovedListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
-
     public void ReplaceTileHintIndexRemovedListener(System.Collections.Generic.List<ITileHintIndexRemovedListener> newValue) {
         var index = GameComponentsLookup.TileHintIndexRemovedListener;
         var component = (TileHintIndexRemovedListenerComponent)CreateComponent(index, typeof(TileHintIndexRemovedListenerComponent));
@@ -961,13 +814,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
 
     public TileListenerComponent tileListener { get { return (TileListenerComponent)GetComponent(GameComponentsLookup.TileListener); } }
     public bool hasTileListener { get { return HasComponent(GameComponentsLookup.TileListener); } }
-
-    public void AddTileListener(System.Collections.Generic.List<ITileListener> newValue) {
-        var index = GameComponentsLookup.TileListener;
-        var component = (TileListenerComponent)CreateComponent(index, typeof(TileListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
 
     public void ReplaceTileListener(System.Collections.Generic.List<ITileListener> newValue) {
         var index = GameComponentsLookup.TileListener;
@@ -1039,10 +885,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         ReplaceComponent(index, component);
     }
 
-    public void RemoveTutorialStep() {
-        RemoveComponent(GameComponentsLookup.TutorialStep);
-    }
-
     public UndoCountComponent undoCount { get { return (UndoCountComponent)GetComponent(GameComponentsLookup.UndoCount); } }
     public bool hasUndoCount { get { return HasComponent(GameComponentsLookup.UndoCount); } }
 
@@ -1058,10 +900,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
         var component = (UndoCountComponent)CreateComponent(index, typeof(UndoCountComponent));
         component.Value = newValue;
         ReplaceComponent(index, component);
-    }
-
-    public void RemoveUndoCount() {
-        RemoveComponent(GameComponentsLookup.UndoCount);
     }
 
     public UnfoldedComponent unfolded { get { return (UnfoldedComponent)GetComponent(GameComponentsLookup.Unfolded); } }
@@ -1083,13 +921,6 @@ public sealed partial class GameEntity : Entitas.Entity, IDestroyedEntity {
 
     public UnfoldedListenerComponent unfoldedListener { get { return (UnfoldedListenerComponent)GetComponent(GameComponentsLookup.UnfoldedListener); } }
     public bool hasUnfoldedListener { get { return HasComponent(GameComponentsLookup.UnfoldedListener); } }
-
-    public void AddUnfoldedListener(System.Collections.Generic.List<IUnfoldedListener> newValue) {
-        var index = GameComponentsLookup.UnfoldedListener;
-        var component = (UnfoldedListenerComponent)CreateComponent(index, typeof(UnfoldedListenerComponent));
-        component.value = newValue;
-        AddComponent(index, component);
-    }
 
     public void ReplaceUnfoldedListener(System.Collections.Generic.List<IUnfoldedListener> newValue) {
         var index = GameComponentsLookup.UnfoldedListener;

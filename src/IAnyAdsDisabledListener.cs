@@ -1,3 +1,2 @@
 public interface IAnyAdsDisabledListener {
-    void OnAnyAdsDisabled(AppEntity entity);
 }

@@ -1,3 +1,2 @@
 public interface IAnyAdsDisabledRemovedListener {
-    void OnAnyAdsDisabledRemoved(AppEntity entity);
 }

@@ -1,3 +1,2 @@
 public interface IAnyAllScenesPreloadedListener {
-    void OnAnyAllScenesPreloaded(AppEntity entity);
 }

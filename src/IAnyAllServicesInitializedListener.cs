@@ -1,3 +1,2 @@
 public interface IAnyAllServicesInitializedListener {
-    void OnAnyAllServicesInitialized(AppEntity entity);
 }

@@ -1,3 +1,2 @@
 public interface IAnyAsyncLoadingListener {
-    void OnAnyAsyncLoading(AppEntity entity);
 }

@@ -1,3 +1,2 @@
 public interface IAnyContinueWithGdprConsentListener {
-    void OnAnyContinueWithGdprConsent(AppEntity entity, bool value);
 }

@@ -1,3 +1,2 @@
 public interface IAnyGameInitializedListener {
-    void OnAnyGameInitialized(AppEntity entity);
 }

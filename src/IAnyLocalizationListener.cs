@@ -1,3 +1,2 @@
 public interface IAnyLocalizationListener {
-    void OnAnyLocalization(AppEntity entity, Localization value);
 }

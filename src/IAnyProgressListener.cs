@@ -1,3 +1,2 @@
 public interface IAnyProgressListener {
-    void OnAnyProgress(AppEntity entity, float value);
 }

@@ -1,3 +1,2 @@
 public interface IAnyRewardedVideoAvailableListener {
-    void OnAnyRewardedVideoAvailable(AppEntity entity);
 }

@@ -1,3 +1,2 @@
 public interface IAnyRewardedVideoAvailableRemovedListener {
-    void OnAnyRewardedVideoAvailableRemoved(AppEntity entity);
 }

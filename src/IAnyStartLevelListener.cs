@@ -1,3 +1,2 @@
 public interface IAnyStartLevelListener {
-    void OnAnyStartLevel(InputEntity entity, int value);
 }

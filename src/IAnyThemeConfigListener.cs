@@ -1,3 +1,2 @@
 public interface IAnyThemeConfigListener {
-    void OnAnyThemeConfig(ConfigEntity entity, IThemeConfig value);
 }

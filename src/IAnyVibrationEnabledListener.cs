@@ -1,3 +1,2 @@
 public interface IAnyVibrationEnabledListener {
-    void OnAnyVibrationEnabled(AppEntity entity);
 }

@@ -1,3 +1,2 @@
 public interface IAnyVibrationEnabledRemovedListener {
-    void OnAnyVibrationEnabledRemoved(AppEntity entity);
 }

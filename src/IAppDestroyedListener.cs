@@ -1,3 +1,2 @@
 public interface IAppDestroyedListener {
-    void OnDestroyed(AppEntity entity);
 }

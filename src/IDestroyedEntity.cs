@@ -1,3 +1,2 @@
 public interface IDestroyedEntity {
-    bool isDestroyed { get; set; }
 }

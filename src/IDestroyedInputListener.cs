@@ -1,3 +1,2 @@
 public interface IDestroyedInputListener {
-    void OnDestroyedInput(InputEntity entity);
 }

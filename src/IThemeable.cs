@@ -1,6 +1,3 @@
 public interface IThemeable
 {
-    bool IsThemeable { get; set; }
-
-    void OnThemeChanged(IThemeConfig themeConfig);
 }

@@ -1,3 +1,2 @@
 public sealed class LevelShapeListenerComponent : Entitas.IComponent {
-    public System.Collections.Generic.List<ILevelShapeListener> value;
 }

@@ -3,6 +3,4 @@ using Entitas.CodeGeneration.Attributes;
 
 [Event(EventTarget.Self)]
 public sealed class Position3Component : IComponent {
-
-    public UnityEngine.Vector3 Value;
 }

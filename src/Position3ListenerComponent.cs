@@ -1,3 +1,2 @@
 public sealed class Position3ListenerComponent : Entitas.IComponent {
-    public System.Collections.Generic.List<IPosition3Listener> value;
 }

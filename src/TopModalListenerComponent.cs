@@ -1,3 +1,2 @@
 public sealed class TopModalListenerComponent : Entitas.IComponent {
-    public System.Collections.Generic.List<ITopModalListener> value;
 }

@@ -1,3 +1,0 @@
-public interface IAnyCurrentLevelRemovedListener {
-    void OnAnyCurrentLevelRemoved(GameEntity entity);
-}

@@ -1,3 +1,0 @@
-public interface IAnyPauseListener {
-    void OnAnyPause(GameEntity entity);
-}

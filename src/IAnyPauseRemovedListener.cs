@@ -1,3 +1,0 @@
-public interface IAnyPauseRemovedListener {
-    void OnAnyPauseRemoved(GameEntity entity);
-}

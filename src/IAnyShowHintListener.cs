@@ -1,3 +1,0 @@
-public interface IAnyShowHintListener {
-    void OnAnyShowHint(GameEntity entity);
-}

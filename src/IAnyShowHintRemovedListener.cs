@@ -1,3 +1,0 @@
-public interface IAnyShowHintRemovedListener {
-    void OnAnyShowHintRemoved(GameEntity entity);
-}

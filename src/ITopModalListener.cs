@@ -1,3 +1,0 @@
-public interface ITopModalListener {
-    void OnTopModal(GameEntity entity);
-}

@@ -1,3 +1,0 @@
-public interface ITopModalRemovedListener {
-    void OnTopModalRemoved(GameEntity entity);
-}

@@ -4,7 +4,6 @@ public interface IAudioConfig
 {
     AudioClip Sweep { get; }
     AudioClip InvalidMove { get; }
-    AudioClip Impact { get; }
     AudioClip LevelComplete { get; }
     AudioClip LevelCompleteInitial { get; }
 }

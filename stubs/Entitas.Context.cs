@@ -15,12 +15,7 @@ namespace Entitas {
         }
     }
 
-    public interface IContext {
-
-        void Reset();
-    }
-
-    public interface IContext<TEntity> : IContext where TEntity : class, IEntity {
+    public interface IContext<TEntity> where TEntity : class, IEntity {
 
         IGroup<TEntity> GetGroup(IMatcher<TEntity> matcher);
     }
@@ -28,7 +23,6 @@ namespace Entitas {
     public class Context<TEntity> : IContext<TEntity> where TEntity : Entity {
 
         readonly int _totalComponents;
-        readonly int _startCreationIndex;
         readonly ContextInfo _contextInfo;
         readonly Func<IEntity, IAERC> _aercFactory;
         readonly Func<TEntity> _entityFactory;
@@ -46,7 +40,6 @@ namespace Entitas {
         readonly EntityEvent _cachedDestroyEntity;
 
         int _creationIndex;
-        TEntity[] _entitiesCache;
 
         public Context(int totalComponents, int startCreationIndex, ContextInfo contextInfo, Func<IEntity, IAERC> aercFactory, Func<TEntity> entityFactory) {
             if (contextInfo.componentNames.Length != totalComponents) {
@@ -55,7 +48,6 @@ namespace Entitas {
                     "The component names and the total component count must match.");
             }
             _totalComponents = totalComponents;
-            _startCreationIndex = startCreationIndex;
             _creationIndex = startCreationIndex;
             _contextInfo = contextInfo;
             _aercFactory = aercFactory;
@@ -81,7 +73,6 @@ namespace Entitas {
 
             _entities.Add(entity);
             entity.Retain(this);
-            _entitiesCache = null;
 
             entity.OnComponentAdded += _cachedComponentChanged;
             entity.OnComponentRemoved += _cachedComponentChanged;
@@ -89,25 +80,6 @@ namespace Entitas {
             entity.OnEntityReleased += _cachedEntityReleased;
             entity.OnDestroyEntity += _cachedDestroyEntity;
             return entity;
-        }
-
-        public TEntity[] GetEntities() {
-            if (_entitiesCache == null) {
-                _entitiesCache = new TEntity[_entities.Count];
-                _entities.CopyTo(_entitiesCache);
-            }
-            return _entitiesCache;
-        }
-
-        public void DestroyAllEntities() {
-            foreach (var entity in GetEntities()) {
-                entity.Destroy();
-            }
-        }
-
-        public void Reset() {
-            DestroyAllEntities();
-            _creationIndex = _startCreationIndex;
         }
 
         public IGroup<TEntity> GetGroup(IMatcher<TEntity> matcher) {
@@ -186,7 +158,6 @@ namespace Entitas {
                 throw new EntitasException("Context '" + _contextInfo.name + "' cannot destroy " + tEntity + "!",
                     "The entity does not belong to this context.");
             }
-            _entitiesCache = null;
             tEntity.InternalDestroy();
 
             // Collectors or systems may still hold it; it becomes reusable when its last owner lets go.

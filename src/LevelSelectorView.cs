@@ -13,8 +13,7 @@ public class LevelSelectorView : ModalUnityView, IAnyCloseAllPopupsListener
   private List<LevelItemView> _levelItemViews;
   public override void Link(Contexts contexts, GameEntity entity) {
     base.Link(contexts, entity);
-    // Items are built once. Later links refresh only lock and star state, and blink keeps its
-    // first value.
+    // Items are built once. Later links refresh their lock, star and blink state.
     if (_levelItemViews == null) {
       _levelItemViews = new List<LevelItemView>();
       for (int i = 0; i < _contexts.game.levelsConfig.Value.Length; i++) {
@@ -32,6 +31,7 @@ public class LevelSelectorView : ModalUnityView, IAnyCloseAllPopupsListener
       for (int i = 0; i < _contexts.game.levelsConfig.Value.Length; i++) {
         _levelItemViews[i].SetActive(i <= SavegameService.Instance.HighestLevel);
         _levelItemViews[i].SetStar(i < SavegameService.Instance.HighestLevel);
+        _levelItemViews[i].SetBlink(i == SavegameService.Instance.HighestLevel);
       }
     }
 

@@ -13,6 +13,7 @@ public class RestartLevelButton : MonoBehaviour, IAnyLevelFailedListener, IAnyLe
 
     Contexts _contexts;
     Sequence _attentionSequence;
+    GameEntity _listener;
 
     [SerializeField] CanvasGroup _restartLabel;
 
@@ -25,12 +26,19 @@ public class RestartLevelButton : MonoBehaviour, IAnyLevelFailedListener, IAnyLe
         // level complete events.
         _button.AddClickListener(_ => RestartLevel());
 
-        var entity = _contexts.game.CreateEntity();
-        entity.AddAnyLevelFailedListener(this);
-        entity.AddAnyLevelFailedRemovedListener(this);
-        entity.AddAnyLevelCompleteListener(this);
+        _listener = _contexts.game.CreateEntity();
+        _listener.AddAnyLevelFailedListener(this);
+        _listener.AddAnyLevelFailedRemovedListener(this);
+        _listener.AddAnyLevelCompleteListener(this);
 
         _restartLabel.alpha = 0;
+    }
+
+
+    void OnDestroy()
+    {
+        _attentionSequence?.Kill();
+        _listener.Destroy();
     }
 
 

@@ -4,6 +4,7 @@ using DG.Tweening;
 public class TutorialView : MonoBehaviour, IAnyTutorialListener, IAnyTutorialRemovedListener, IAnyTutorialStepListener, IAnyCurrentLevelListener, IAnyLevelCompleteListener {
     Tween _fingerMove;
     Contexts _contexts;
+    GameEntity _eventEntity;
 
     [SerializeField] GameObject _finger;
     [SerializeField] GameObject _level;
@@ -15,20 +16,26 @@ public class TutorialView : MonoBehaviour, IAnyTutorialListener, IAnyTutorialRem
     void Awake()
     {
         _contexts = Contexts.sharedInstance;
-        var eventEntity = _contexts.game.CreateEntity();
-        eventEntity.AddAnyTutorialListener(this);
+        _eventEntity = _contexts.game.CreateEntity();
+        _eventEntity.AddAnyTutorialListener(this);
         if (_contexts.game.isTutorial)
             OnAnyTutorial(_contexts.game.tutorialEntity);
 
-        eventEntity.AddAnyTutorialRemovedListener(this);
-        eventEntity.AddAnyTutorialStepListener(this);
+        _eventEntity.AddAnyTutorialRemovedListener(this);
+        _eventEntity.AddAnyTutorialStepListener(this);
         if (_contexts.game.hasTutorialStep)
             OnAnyTutorialStep(_contexts.game.tutorialStepEntity, _contexts.game.tutorialStep.Value);
 
-        eventEntity.AddAnyCurrentLevelListener(this);
+        _eventEntity.AddAnyCurrentLevelListener(this);
         if (_contexts.game.hasCurrentLevel)
             OnAnyCurrentLevel(_contexts.game.currentLevelEntity, _contexts.game.currentLevel.Value);
-        eventEntity.AddAnyLevelCompleteListener(this);
+        _eventEntity.AddAnyLevelCompleteListener(this);
+    }
+
+    void OnDestroy()
+    {
+        _fingerMove?.Kill();
+        _eventEntity.Destroy();
     }
 
     public void OnAnyTutorial(GameEntity entity)

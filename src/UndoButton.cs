@@ -10,6 +10,7 @@ public class UndoButton : MonoBehaviour, IAnyUndoCountListener
     [SerializeField] TextMeshProUGUI _countLabel;
 
     Contexts _contexts;
+    GameEntity _listener;
 
 
     void Awake()
@@ -18,10 +19,16 @@ public class UndoButton : MonoBehaviour, IAnyUndoCountListener
 
         _button.AddClickListener(_ => _contexts.input.CreateEntity().isUndo = true);
 
-        var entity = _contexts.game.CreateEntity();
-        entity.AddAnyUndoCountListener(this);
+        _listener = _contexts.game.CreateEntity();
+        _listener.AddAnyUndoCountListener(this);
         if (_contexts.game.hasUndoCount)
             OnAnyUndoCount(_contexts.game.undoCountEntity, _contexts.game.undoCount.Value);
+    }
+
+
+    void OnDestroy()
+    {
+        _listener.Destroy();
     }
 
 

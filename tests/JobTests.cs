@@ -38,6 +38,15 @@ public class JobTests
         Assert.False(g.Game.hasCurrentLevel);
         Assert.DoesNotContain("Vibrator", g.LogSince(mark));
 
+        // Linked again after a new highest level, the picker moves the blink to it.
+        var picker = GameHost.FindActive("MainMenu").GetComponent<LevelSelectorView>();
+        SavegameService.Instance.HighestLevel = 1;
+        picker.Link(g.C, g.Game.CreateEntity());
+        g.Host.RunSeconds(0.15f);
+        var items = picker.gameObject.GetComponentsInChildren<LevelItemView>(true);
+        Assert.Equal(1f, items[0].transform.localScale.x);
+        Assert.True(items[1].transform.localScale.x > 1f);
+
         g.Do("tap 1");
         Assert.Equal(0, g.Game.currentLevel.Value);
         Assert.Contains("Vibrator: vibrate 10 ms", g.LogSince(mark));
@@ -106,6 +115,10 @@ public class JobTests
         Assert.Single(g.Game.levelSteps.Value);
         Assert.Equal(2, SavegameService.Instance.UndoCount);
         Assert.Equal("2", GameHost.FindActive("UndoCount").GetComponent<TextMeshProUGUI>().text);
+
+        UnityEngine.Object.Destroy(GameHost.FindActive("UndoButton"));
+        g.Host.RunFrame();
+        Assert.Equal(0, g.Game.GetGroup(GameMatcher.AnyUndoCountListener).count);
     }
 
     [Fact]
@@ -155,6 +168,10 @@ public class JobTests
         }
 
         Assert.True(moved);
+
+        UnityEngine.Object.Destroy(button.gameObject);
+        g.Host.RunFrame();
+        Assert.Equal(0, g.Game.GetGroup(GameMatcher.AnyLevelFailedListener).count);
     }
 
     [Fact]
@@ -219,6 +236,10 @@ public class JobTests
 
         g.Do("swipe 0 0 right");
         Assert.Null(GameHost.FindActive("LevelOverlay"));
+
+        UnityEngine.Object.Destroy(GameHost.FindActive("Tutorial"));
+        g.Host.RunFrame();
+        Assert.Equal(0, g.Game.GetGroup(GameMatcher.AnyTutorialListener).count);
     }
 
     [Fact]

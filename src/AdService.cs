@@ -119,7 +119,7 @@ public class AdService : IAnyAppInitializedListener, IAnyAppPausedListener, IAny
             // Once AdFreeSkipsUntilTier interstitials have been seen, AdFreeSkips declined calls
             // in a row force the next one through, even if the gap has not elapsed.
             var bypassTimer = _contexts.app.interstitialsSeen.Value >= _contexts.config.game.AdFreeSkipsUntilTier &&
-                              !(_contexts.app.skippedInterstitial.Value < _contexts.config.game.AdFreeSkips);
+                              _contexts.app.skippedInterstitial.Value >= _contexts.config.game.AdFreeSkips;
             if (enoughTimeElapsedForAdvertising || bypassTimer)
             {
                 _logger.Debug("ShowInterstitial");
@@ -178,7 +178,7 @@ public class AdService : IAnyAppInitializedListener, IAnyAppPausedListener, IAny
                 if (success)
                 {
                     var offsetSeconds = (int)((TimeService.UtcNow - _contexts.app.lastInterstitial.Value).TotalSeconds);
-                    var cap = (GetSecondsUntilNextAd() / 2);
+                    var cap = GetSecondsUntilNextAd() / 2;
 
                     if (offsetSeconds > cap)
                     {

@@ -11,7 +11,7 @@ public sealed class CompleteTileSystem : ReactiveSystem<GameEntity>
   private readonly Contexts _contexts;
   private readonly FoldDirection[] _directions;
 
-  private readonly List<GameEntity> _shapeEntityBuffer = new List<GameEntity>();
+  private readonly List<GameEntity> _tileEntityBuffer = new List<GameEntity>();
   private readonly IGroup<GameEntity> _tileEntities;
 
   public CompleteTileSystem(Contexts contexts)
@@ -30,17 +30,17 @@ public sealed class CompleteTileSystem : ReactiveSystem<GameEntity>
 
   protected override void Execute(List<GameEntity> entities) {
     // Reuses the buffer so each run avoids a new list.
-    foreach (var tile in _tileEntities.GetEntities(_shapeEntityBuffer)) {
+    foreach (var tile in _tileEntities.GetEntities(_tileEntityBuffer)) {
       // A tile is complete only when no direction has room.
-      bool found = true;
+      bool isComplete = true;
       foreach (var direction in _directions) {
         if (CheckIfMovePossible(tile.gridPosition.Value, tile.tile.Value, direction)) {
-          found = false;
+          isComplete = false;
           break;
         }
       }
 
-      tile.isTileComplete = found;
+      tile.isTileComplete = isComplete;
     }
   }
 

@@ -11,7 +11,7 @@ public sealed class FoldSystem : ReactiveSystem<GameEntity>
 {
     readonly Contexts _contexts;
 
-    readonly List<GameEntity> _filledCells = new List<GameEntity>();
+    readonly List<GameEntity> _cellsToFill = new List<GameEntity>();
 
     public FoldSystem(Contexts contexts) : base(contexts.game)
     {
@@ -55,7 +55,7 @@ public sealed class FoldSystem : ReactiveSystem<GameEntity>
         Vector2Int previous = sourcePosition;
         for (int i = 0; i < size; i++)
         {
-            var cell = _filledCells[i];
+            var cell = _cellsToFill[i];
             tiles[i] = cell.gridPosition.Value;
             cell.ReplaceTileFilled(size);
             cell.ReplaceFolded(true, direction, sourcePosition, previous, size - 1 - i);
@@ -72,15 +72,15 @@ public sealed class FoldSystem : ReactiveSystem<GameEntity>
     }
 
     /// <summary>
-    /// Fills _filledCells with the empty cells the fold would cover; false when a missing cell
+    /// Fills _cellsToFill with the empty cells the fold would cover; false when a missing cell
     /// comes first.
     /// </summary>
     bool CollectEmptyCells(Vector2Int position, int size, FoldDirection direction)
     {
-        _filledCells.Clear();
+        _cellsToFill.Clear();
         int mirrorAxis = Math.Abs((int) direction) - 1;
         int mirrorSign = Math.Sign((int) direction);
-        while (_filledCells.Count < size)
+        while (_cellsToFill.Count < size)
         {
             position[mirrorAxis] += mirrorSign;
             var cell = _contexts.game.GetEntityWithGridPosition(position);
@@ -88,7 +88,7 @@ public sealed class FoldSystem : ReactiveSystem<GameEntity>
                 return false;
 
             if (!cell.hasTileFilled)
-                _filledCells.Add(cell);
+                _cellsToFill.Add(cell);
         }
 
         return true;

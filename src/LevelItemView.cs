@@ -20,10 +20,10 @@ public class LevelItemView : MonoBehaviour, IPointerClickHandler
     _level = level;
     // Levels are zero-based and shown one-based.
     _levelText.text = (level + 1).ToString();
-    var context = Contexts.sharedInstance;
+    var contexts = Contexts.sharedInstance;
     // Colours cycle through the palette. The badge takes the colour two steps ahead.
-    _color = context.config.view.ClassicShapeColors[level % context.config.view.ClassicShapeColors.Length];
-    _badge.SetColor(context.config.view.ClassicShapeColors[(level+2) % context.config.view.ClassicShapeColors.Length]);
+    _color = contexts.config.view.ClassicShapeColors[level % contexts.config.view.ClassicShapeColors.Length];
+    _badge.SetColor(contexts.config.view.ClassicShapeColors[(level+2) % contexts.config.view.ClassicShapeColors.Length]);
     _backgroundImage.color = _color;
   }
 
@@ -36,7 +36,7 @@ public class LevelItemView : MonoBehaviour, IPointerClickHandler
     else {
       // Locked items are darkened and half-transparent.
       _backgroundImage.color = Color.Lerp(_color, Color.black, 0.3f).SetA(0.5f);
-      _levelText.color = Color.Lerp(_color, Color.white, 0.5f).SetA(0.5f).SetA(0.5f);
+      _levelText.color = Color.Lerp(_color, Color.white, 0.5f).SetA(0.5f);
     }
   }
 
@@ -57,10 +57,10 @@ public class LevelItemView : MonoBehaviour, IPointerClickHandler
   public void OnPointerClick(PointerEventData eventData) {
     // Only unlocked items respond. A start also raises CloseAllPopups, which destroys the picker.
     if (_isActive) {
-      var context = Contexts.sharedInstance;
-      context.app.CreateEntity().AddTapticImpactFeedback(ImpactFeedback.Light);
-      context.input.CreateEntity().AddStartLevel(_level);
-      context.game.isCloseAllPopups = true;
+      var contexts = Contexts.sharedInstance;
+      contexts.app.CreateEntity().AddTapticImpactFeedback(ImpactFeedback.Light);
+      contexts.input.CreateEntity().AddStartLevel(_level);
+      contexts.game.isCloseAllPopups = true;
     }
   }
 }

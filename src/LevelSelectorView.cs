@@ -35,11 +35,9 @@ public class LevelSelectorView : ModalUnityView, IAnyCloseAllPopupsListener
       }
     }
 
-    int totalValues = _contexts.game.levelsConfig.Value.Length;
-    int currentValue = SavegameService.Instance.HighestLevel;
     // The float cast avoids integer division. For example, 10 levels with highest 3 gives 0.3 and
     // a scroll target of 0.7.
-    float progress = (float)currentValue / totalValues;
+    float progress = (float)SavegameService.Instance.HighestLevel / _contexts.game.levelsConfig.Value.Length;
 
     // Scrolls over 0.5 s after a 0.1 s delay.
     DOVirtual.DelayedCall(0.1f, () => _scrollRect.DOVerticalNormalizedPos(1 - progress, 0.5f));
@@ -50,14 +48,14 @@ public class LevelSelectorView : ModalUnityView, IAnyCloseAllPopupsListener
   public override void Show(Action<ModalUnityView> onComplete) {
     // The caller's callback runs only when the screen animation finishes.
     base.Show(null);
-    GetComponent<UiScreen>().Show((_ => onComplete?.Invoke(this)));
+    GetComponent<UiScreen>().Show(_ => onComplete?.Invoke(this));
   }
 
   /// <summary>
   /// Base Hide and Suspend run only after the screen animation completes.
   /// </summary>
-  public override void Hide(Action<ModalUnityView> onComplete) => GetComponent<UiScreen>().Hide((_ => base.Hide(onComplete)));
-  public override void Suspend(Action<ModalUnityView> onComplete) => GetComponent<UiScreen>().Suspend((_ => base.Suspend(onComplete)));
+  public override void Hide(Action<ModalUnityView> onComplete) => GetComponent<UiScreen>().Hide(_ => base.Hide(onComplete));
+  public override void Suspend(Action<ModalUnityView> onComplete) => GetComponent<UiScreen>().Suspend(_ => base.Suspend(onComplete));
 
   public void OnAnyCloseAllPopups(GameEntity entity) {
     // Any close-all signal destroys this view's entity.

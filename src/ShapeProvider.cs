@@ -24,13 +24,13 @@ public class Shape
 
   public Vector2Int[] TilesInWorldSpace { get; private set; }
 
-  public Vector2Int[] _startTiles { get; private set; }
+  public Vector2Int[] StartTiles { get; private set; }
 
   public Vector2Int[] StartTilesInWorldSpace {
     get {
-      var result = new Vector2Int[_startTiles.Length];
-      for (int i = 0; i < _startTiles.Length; i++) {
-        result[i] = _startTiles[i] + Position;
+      var result = new Vector2Int[StartTiles.Length];
+      for (int i = 0; i < StartTiles.Length; i++) {
+        result[i] = StartTiles[i] + Position;
       }
 
       return result;
@@ -62,13 +62,13 @@ public class Shape
     Bounds = new RectInt(minX, minY, width, height);
 
     // Rotate also calls this, so the start tiles become the rotated layout.
-    _startTiles = _tiles.ToArray();
+    StartTiles = _tiles.ToArray();
   }
 
   /// <summary>
   /// Takes the copy's start tiles, replacing the snapshot of its current, possibly folded, tiles.
   /// </summary>
-  public Shape(Shape copy) : this(copy._tiles.ToArray()) => _startTiles = copy._startTiles.ToArray();
+  public Shape(Shape copy) : this(copy._tiles.ToArray()) => StartTiles = copy.StartTiles.ToArray();
 
   private void SetWorldPos(Vector2Int value) {
     _position = value;
@@ -193,7 +193,7 @@ public class ShapeProvider
     var result = new Shape[amount];
     var probabilities = _basicShapes.Select(x => x.Weight).ToArray();
     for (int i = 0; i < amount; i++) {
-      var shapeType = _basicShapes[ArrayExtensions.GetRandomWeightedIndex(probabilities)];
+      var shapeType = _basicShapes[probabilities.GetRandomWeightedIndex()];
       var shape = new Shape(shapeType.StartPositions);
       // Int Random.Range excludes the max, so this gives 0 to 4 rotations.
       shape.Rotate(UnityEngine.Random.Range(0, 5));

@@ -7,15 +7,13 @@ public static class Vector2Extensions
     /// </summary>
     public static Vector2 RotateCCW(this Vector2 v)
     {
-        v = new Vector2(-v.y, v.x);
-        return v;
+        return new Vector2(-v.y, v.x);
     }
 
     public static Vector2 RotateCW(this Vector2 v)
     {
         // This is a 90° clockwise turn: (1,0) becomes (0,-1).
-        v =  new Vector2(v.y, -v.x);
-        return v;
+        return new Vector2(v.y, -v.x);
     }
 
     /// <summary>

@@ -105,16 +105,16 @@ namespace Entitas {
 
         public TEntity GetSingleEntity() {
             if (_singleEntityCache == null) {
-                var c = _entities.Count;
-                if (c == 1) {
+                var entityCount = _entities.Count;
+                if (entityCount == 1) {
                     using (var enumerator = _entities.GetEnumerator()) {
                         enumerator.MoveNext();
                         _singleEntityCache = enumerator.Current;
                     }
-                } else if (c == 0) {
+                } else if (entityCount == 0) {
                     return null;
                 } else {
-                    throw new GroupSingleEntityException(ToString(), c);
+                    throw new GroupSingleEntityException(ToString(), entityCount);
                 }
             }
             return _singleEntityCache;

@@ -17,7 +17,7 @@ namespace UnityEngine
     /// </summary>
     public class AndroidJavaObject
     {
-        private const string UnityPlayer = "com.unity3d.player.UnityPlayer";
+        protected const string UnityPlayer = "com.unity3d.player.UnityPlayer";
         private const string Activity = "com.unity3d.player.UnityPlayerActivity";
         private const string Vibrator = "android.os.Vibrator";
 
@@ -71,7 +71,7 @@ namespace UnityEngine
     {
         public AndroidJavaClass(string className) : base(className)
         {
-            if (className != "com.unity3d.player.UnityPlayer")
+            if (className != UnityPlayer)
             {
                 throw new AndroidJavaException("java.lang.ClassNotFoundException: " + className);
             }

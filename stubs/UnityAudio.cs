@@ -23,9 +23,9 @@ namespace UnityEngine
             Emit(clip, volumeScale);
         }
 
-        private void Emit(AudioClip played, float atVolume)
+        private void Emit(AudioClip clip, float volumeScale)
         {
-            Console.Out.WriteLine($"AudioSource plays {played.name} at volume {atVolume.ToString(CultureInfo.InvariantCulture)}");
+            Console.Out.WriteLine($"AudioSource plays {clip.name} at volume {volumeScale.ToString(CultureInfo.InvariantCulture)}");
         }
     }
 }

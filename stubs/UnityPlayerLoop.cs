@@ -38,7 +38,7 @@ namespace UnityEngine
                 }
             }
 
-            global::DG.Tweening.DOTween.ManualUpdate(deltaTime, deltaTime);
+            DG.Tweening.DOTween.ManualUpdate(deltaTime, deltaTime);
             DestroyPending();
             Input.EndFrame();
         }

@@ -27,7 +27,7 @@ namespace UnityEngine.UI
         public float verticalNormalizedPosition
         {
             get => _verticalNormalizedPosition;
-            set => _verticalNormalizedPosition = value < 0f ? 0f : value > 1f ? 1f : value;
+            set => _verticalNormalizedPosition = Mathf.Clamp01(value);
         }
     }
 }
@@ -41,7 +41,7 @@ namespace UnityEngine
         public float alpha
         {
             get => _alpha;
-            set => _alpha = value < 0f ? 0f : value > 1f ? 1f : value;
+            set => _alpha = Mathf.Clamp01(value);
         }
     }
 }

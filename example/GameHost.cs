@@ -361,36 +361,36 @@ public sealed class GameHost : IDisposable
             line.Append(" renderer ").Append(Hex(renderer.sharedMaterial.color));
         var group = gameObject.GetComponent<CanvasGroup>();
         if (group != null)
-            line.Append(" alpha ").Append(F(group.alpha));
+            line.Append(" alpha ").Append(Format(group.alpha));
         var scroll = gameObject.GetComponent<ScrollRect>();
         if (scroll != null)
-            line.Append(" scroll ").Append(F(scroll.verticalNormalizedPosition));
+            line.Append(" scroll ").Append(Format(scroll.verticalNormalizedPosition));
         var button = gameObject.GetComponent<UiButton>();
         if (button != null && !button.enabled)
             line.Append(" disabled");
 
         var transform = gameObject.transform;
         if (transform.localPosition != Vector3.zero)
-            line.Append(" at ").Append(V(transform.localPosition));
+            line.Append(" at ").Append(FormatXY(transform.localPosition));
         if (transform.localScale != Vector3.one)
-            line.Append(" scale ").Append(F(transform.localScale.x));
+            line.Append(" scale ").Append(Format(transform.localScale.x));
         var angles = transform.localEulerAngles;
         if (angles != Vector3.zero)
-            line.Append(" turned ").Append(F(angles.z > 180f ? angles.z - 360f : angles.z));
+            line.Append(" turned ").Append(Format(angles.z > 180f ? angles.z - 360f : angles.z));
         text.AppendLine(line.ToString());
 
         foreach (Transform child in transform)
             Describe(child.gameObject, depth + 1, text);
     }
 
-    static string F(float value) => value.ToString("0.##", CultureInfo.InvariantCulture);
+    static string Format(float value) => value.ToString("0.##", CultureInfo.InvariantCulture);
 
-    static string V(Vector3 value) => $"({F(value.x)}, {F(value.y)})";
+    static string FormatXY(Vector3 value) => $"({Format(value.x)}, {Format(value.y)})";
 
     static string Hex(Color color)
     {
-        int B(float f) => (int)Math.Round(Mathf.Clamp01(f) * 255f);
-        return $"#{B(color.r):X2}{B(color.g):X2}{B(color.b):X2}{B(color.a):X2}";
+        int ToByte(float f) => (int)Math.Round(Mathf.Clamp01(f) * 255f);
+        return $"#{ToByte(color.r):X2}{ToByte(color.g):X2}{ToByte(color.b):X2}{ToByte(color.a):X2}";
     }
 
     /// <summary>Destroys the scene (so OnDestroy runs) and forgets it.</summary>

@@ -4,8 +4,8 @@ using System.Text;
 using UnityEngine;
 
 /// <summary>
-/// The library call's short example: shapes from ShapeProvider over a few basic shapes, each drawn
-/// as a grid of '#' (top row first).
+/// A short example of ShapeProvider: shapes made from a few basic shapes, each drawn as a grid of
+/// '#' (top row first).
 /// </summary>
 public static class ShapesCommand
 {

@@ -6,11 +6,11 @@ using UnityEngine;
 using UnityEngine.UI;
 using Xunit;
 
-/// <summary>One test for each job of DESIGN.md's "The jobs", through the host example.</summary>
-public class JobTests
+/// <summary>One test for each feature of the game, played through the host example.</summary>
+public class FeatureTests
 {
     [Fact]
-    public void J01_Start_SetsUpAndOpensPicker()
+    public void GameStart_SetsUpAndOpensPicker()
     {
         using var g = new TestGame();
         var c = g.C;
@@ -28,7 +28,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J02_LevelPicker_UnlockedTapStartsLevelLockedDoesNothing()
+    public void LevelPicker_UnlockedTapStartsLevelLockedDoesNothing()
     {
         using var g = new TestGame();
         Assert.Equal(6, GameHost.ActiveObjects().Count(o => o.GetComponent<LevelItemView>() != null));
@@ -54,7 +54,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J03_StartLevel_BuildsBoardAndRestartRebuilds()
+    public void StartLevel_BuildsBoardAndRestartRebuilds()
     {
         using var g = new TestGame();
         g.Do("tap 1");
@@ -72,7 +72,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J04_Fold_FillsPassesOverRefusesAndRechecksRoom()
+    public void Fold_FillsPassesOverRefusesAndRechecksRoom()
     {
         using var g = new TestGame();
         g.Level(4);
@@ -102,7 +102,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J05_Undo_TakesBackNewestFoldAndSpendsOne()
+    public void Undo_TakesBackNewestFoldAndSpendsOne()
     {
         using var g = new TestGame();
         g.Level(4);
@@ -122,7 +122,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J06_LevelComplete_FlagsTracksSavesAndShowsPopup()
+    public void LevelComplete_FlagsTracksSavesAndShowsPopup()
     {
         using var g = new TestGame();
         SavegameService.Instance.SetHintEnable(0, true);
@@ -151,7 +151,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J07_NoMoreMoves_FlagsWobblesAndOpensNotice()
+    public void NoMoreMoves_FlagsWobblesAndOpensNotice()
     {
         using var g = new TestGame();
         g.Level(2);
@@ -175,7 +175,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J08_Restart_FadesAsksInterstitialAndRebuilds()
+    public void Restart_FadesAsksInterstitialAndRebuilds()
     {
         using var g = new TestGame();
         g.Level(2);
@@ -196,7 +196,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J09_Pause_OpensPickerAndPickingPlaysOn()
+    public void Pause_OpensPickerAndPickingPlaysOn()
     {
         using var g = new TestGame();
         g.Do("tap 1");
@@ -210,7 +210,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J10_Settings_OpensAndContinueCloses()
+    public void Settings_OpensAndContinueCloses()
     {
         using var g = new TestGame();
         g.Do("tap 1");
@@ -221,7 +221,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J11_Tutorial_FingerShowsStepOverlayHidesOnCompletion()
+    public void Tutorial_FingerShowsStepOverlayHidesOnCompletion()
     {
         using var g = new TestGame();
         g.Do("tap 1");
@@ -243,7 +243,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J12_Hints_EnabledLevelShowsHintNumbers()
+    public void Hints_EnabledLevelShowsHintNumbers()
     {
         using var g = new TestGame();
         SavegameService.Instance.SetHintEnable(1, true);
@@ -258,7 +258,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J13_Ads_BannerPauseInterstitialCountedWithOverlay()
+    public void Ads_BannerPauseInterstitialCountedWithOverlay()
     {
         using var g = new TestGame();
         Assert.Contains("MAX: banner banner-ad-unit shown", g.Log);
@@ -281,7 +281,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J14_NoAdsPurchase_OwnedTurnsAdsOff()
+    public void NoAdsPurchase_OwnedTurnsAdsOff()
     {
         using var g = new TestGame(ownNoAds: true);
         Assert.Contains("noads (NonConsumable): owned", g.Log);
@@ -290,7 +290,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J15_Haptics_ReachTheVibrator()
+    public void Haptics_ReachTheVibrator()
     {
         using var g = new TestGame();
         int mark = g.Mark;
@@ -303,7 +303,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J16_Sounds_PlayedAtTheirVolume()
+    public void Sounds_PlayedAtTheirVolume()
     {
         using var g = new TestGame();
         int mark = g.Mark;
@@ -318,7 +318,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J17_SaveGame_PersistsAcrossRuns()
+    public void SaveGame_PersistsAcrossRuns()
     {
         string path = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString("N") + ".json");
         try
@@ -353,7 +353,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J18_ScrollCheat_StepsLevelsOnlyWhileOneIsLoaded()
+    public void ScrollCheat_StepsLevelsOnlyWhileOneIsLoaded()
     {
         using var g = new TestGame();
         g.Do("scroll up");
@@ -367,7 +367,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J19_DebugOptions_EveryMethodWorks()
+    public void DebugOptions_EveryMethodWorks()
     {
         using var g = new TestGame();
         var app = g.C.app;
@@ -404,7 +404,7 @@ public class JobTests
     }
 
     [Fact]
-    public void J20_Shapes_GetShapesFoldsAndRotates()
+    public void Shapes_GetShapesFoldsAndRotates()
     {
         UnityEngine.Random.InitState(7);
         var shapes = new ShapeProvider(ShapesCommand.BasicShapes).GetShapes(12);

@@ -8,7 +8,7 @@ public sealed class AppContext : Entitas.Context<AppEntity> {
     /// gives each entity its own reference tracking, which counts who retains it. The factory
     /// builds each entity of this context as an AppEntity.
     /// </summary>
-    public AppContext() : base(61, 0, new Entitas.ContextInfo("App", AppComponentsLookup.componentNames, AppComponentsLookup.componentTypes), ((Entitas.IEntity entity) => new Entitas.SafeAERC(entity)), (() => new AppEntity())) {
+    public AppContext() : base(AppComponentsLookup.TotalComponents, 0, new Entitas.ContextInfo("App", AppComponentsLookup.componentNames, AppComponentsLookup.componentTypes), (entity) => new Entitas.SafeAERC(entity), () => new AppEntity()) {
     }
 
     /// <summary>

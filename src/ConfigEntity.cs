@@ -3,20 +3,20 @@ using Entitas;
 using Entitas.CodeGeneration.Attributes;
 
 /// <summary>
-/// Each setting group sits at a fixed component index from 0 to 7. The matcher for each group in
-/// ConfigMatcher uses the same number, so the two files must change together.
+/// Each setting group sits at its fixed component index from ConfigComponentsLookup, the same
+/// index that its matcher in ConfigMatcher uses.
 /// </summary>
 public sealed class ConfigEntity : Entity {
 
-    public AnyThemeConfigListenerComponent anyThemeConfigListener { get { return (AnyThemeConfigListenerComponent)GetComponent(0); } }
-    public bool hasAnyThemeConfigListener { get { return HasComponent(0); } }
+    public AnyThemeConfigListenerComponent anyThemeConfigListener { get { return (AnyThemeConfigListenerComponent)GetComponent(ConfigComponentsLookup.AnyThemeConfigListener); } }
+    public bool hasAnyThemeConfigListener { get { return HasComponent(ConfigComponentsLookup.AnyThemeConfigListener); } }
 
     /// <summary>
     /// Throws if a listener component is already attached; use Replace in that case. The list is
     /// stored by reference, so later changes to the caller's list show through this component.
     /// </summary>
     public void AddAnyThemeConfigListener(System.Collections.Generic.List<IAnyThemeConfigListener> newValue) {
-        var index = 0;
+        var index = ConfigComponentsLookup.AnyThemeConfigListener;
         // CreateComponent can hand back a pooled instance, so the value is set before the
         // component is attached.
         var component = (AnyThemeConfigListenerComponent)CreateComponent(index, typeof(AnyThemeConfigListenerComponent));
@@ -29,7 +29,7 @@ public sealed class ConfigEntity : Entity {
     /// replace event.
     /// </summary>
     public void ReplaceAnyThemeConfigListener(System.Collections.Generic.List<IAnyThemeConfigListener> newValue) {
-        var index = 0;
+        var index = ConfigComponentsLookup.AnyThemeConfigListener;
         var component = (AnyThemeConfigListenerComponent)CreateComponent(index, typeof(AnyThemeConfigListenerComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
@@ -39,7 +39,7 @@ public sealed class ConfigEntity : Entity {
     /// Throws if the component is absent.
     /// </summary>
     public void RemoveAnyThemeConfigListener() {
-        RemoveComponent(0);
+        RemoveComponent(ConfigComponentsLookup.AnyThemeConfigListener);
     }
 
     /// <summary>
@@ -71,154 +71,154 @@ public sealed class ConfigEntity : Entity {
         }
     }
 
-    public AppConfigComponent appConfig { get { return (AppConfigComponent)GetComponent(1); } }
-    public bool hasAppConfig { get { return HasComponent(1); } }
+    public AppConfigComponent appConfig { get { return (AppConfigComponent)GetComponent(ConfigComponentsLookup.AppConfig); } }
+    public bool hasAppConfig { get { return HasComponent(ConfigComponentsLookup.AppConfig); } }
 
     /// <summary>
     /// Like every Add below, throws if this group is already attached; Replace works whether or not
     /// it is.
     /// </summary>
     public void AddAppConfig(IAppConfig newValue) {
-        var index = 1;
+        var index = ConfigComponentsLookup.AppConfig;
         var component = (AppConfigComponent)CreateComponent(index, typeof(AppConfigComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceAppConfig(IAppConfig newValue) {
-        var index = 1;
+        var index = ConfigComponentsLookup.AppConfig;
         var component = (AppConfigComponent)CreateComponent(index, typeof(AppConfigComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveAppConfig() {
-        RemoveComponent(1);
+        RemoveComponent(ConfigComponentsLookup.AppConfig);
     }
 
-    public AudioConfigComponent audioConfig { get { return (AudioConfigComponent)GetComponent(2); } }
-    public bool hasAudioConfig { get { return HasComponent(2); } }
+    public AudioConfigComponent audioConfig { get { return (AudioConfigComponent)GetComponent(ConfigComponentsLookup.AudioConfig); } }
+    public bool hasAudioConfig { get { return HasComponent(ConfigComponentsLookup.AudioConfig); } }
 
     public void AddAudioConfig(IAudioConfig newValue) {
-        var index = 2;
+        var index = ConfigComponentsLookup.AudioConfig;
         var component = (AudioConfigComponent)CreateComponent(index, typeof(AudioConfigComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceAudioConfig(IAudioConfig newValue) {
-        var index = 2;
+        var index = ConfigComponentsLookup.AudioConfig;
         var component = (AudioConfigComponent)CreateComponent(index, typeof(AudioConfigComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveAudioConfig() {
-        RemoveComponent(2);
+        RemoveComponent(ConfigComponentsLookup.AudioConfig);
     }
 
-    public GameConfigComponent gameConfig { get { return (GameConfigComponent)GetComponent(3); } }
-    public bool hasGameConfig { get { return HasComponent(3); } }
+    public GameConfigComponent gameConfig { get { return (GameConfigComponent)GetComponent(ConfigComponentsLookup.GameConfig); } }
+    public bool hasGameConfig { get { return HasComponent(ConfigComponentsLookup.GameConfig); } }
 
     public void AddGameConfig(IGameConfig newValue) {
-        var index = 3;
+        var index = ConfigComponentsLookup.GameConfig;
         var component = (GameConfigComponent)CreateComponent(index, typeof(GameConfigComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceGameConfig(IGameConfig newValue) {
-        var index = 3;
+        var index = ConfigComponentsLookup.GameConfig;
         var component = (GameConfigComponent)CreateComponent(index, typeof(GameConfigComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveGameConfig() {
-        RemoveComponent(3);
+        RemoveComponent(ConfigComponentsLookup.GameConfig);
     }
 
-    public SceneConfigComponent sceneConfig { get { return (SceneConfigComponent)GetComponent(4); } }
-    public bool hasSceneConfig { get { return HasComponent(4); } }
+    public SceneConfigComponent sceneConfig { get { return (SceneConfigComponent)GetComponent(ConfigComponentsLookup.SceneConfig); } }
+    public bool hasSceneConfig { get { return HasComponent(ConfigComponentsLookup.SceneConfig); } }
 
     public void AddSceneConfig(ISceneConfig newValue) {
-        var index = 4;
+        var index = ConfigComponentsLookup.SceneConfig;
         var component = (SceneConfigComponent)CreateComponent(index, typeof(SceneConfigComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceSceneConfig(ISceneConfig newValue) {
-        var index = 4;
+        var index = ConfigComponentsLookup.SceneConfig;
         var component = (SceneConfigComponent)CreateComponent(index, typeof(SceneConfigComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveSceneConfig() {
-        RemoveComponent(4);
+        RemoveComponent(ConfigComponentsLookup.SceneConfig);
     }
 
-    public ServiceConfigComponent serviceConfig { get { return (ServiceConfigComponent)GetComponent(5); } }
-    public bool hasServiceConfig { get { return HasComponent(5); } }
+    public ServiceConfigComponent serviceConfig { get { return (ServiceConfigComponent)GetComponent(ConfigComponentsLookup.ServiceConfig); } }
+    public bool hasServiceConfig { get { return HasComponent(ConfigComponentsLookup.ServiceConfig); } }
 
     public void AddServiceConfig(IServiceConfig newValue) {
-        var index = 5;
+        var index = ConfigComponentsLookup.ServiceConfig;
         var component = (ServiceConfigComponent)CreateComponent(index, typeof(ServiceConfigComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceServiceConfig(IServiceConfig newValue) {
-        var index = 5;
+        var index = ConfigComponentsLookup.ServiceConfig;
         var component = (ServiceConfigComponent)CreateComponent(index, typeof(ServiceConfigComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveServiceConfig() {
-        RemoveComponent(5);
+        RemoveComponent(ConfigComponentsLookup.ServiceConfig);
     }
 
-    public ThemeConfigComponent themeConfig { get { return (ThemeConfigComponent)GetComponent(6); } }
-    public bool hasThemeConfig { get { return HasComponent(6); } }
+    public ThemeConfigComponent themeConfig { get { return (ThemeConfigComponent)GetComponent(ConfigComponentsLookup.ThemeConfig); } }
+    public bool hasThemeConfig { get { return HasComponent(ConfigComponentsLookup.ThemeConfig); } }
 
     public void AddThemeConfig(IThemeConfig newValue) {
-        var index = 6;
+        var index = ConfigComponentsLookup.ThemeConfig;
         var component = (ThemeConfigComponent)CreateComponent(index, typeof(ThemeConfigComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceThemeConfig(IThemeConfig newValue) {
-        var index = 6;
+        var index = ConfigComponentsLookup.ThemeConfig;
         var component = (ThemeConfigComponent)CreateComponent(index, typeof(ThemeConfigComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveThemeConfig() {
-        RemoveComponent(6);
+        RemoveComponent(ConfigComponentsLookup.ThemeConfig);
     }
 
-    public ViewConfigComponent viewConfig { get { return (ViewConfigComponent)GetComponent(7); } }
-    public bool hasViewConfig { get { return HasComponent(7); } }
+    public ViewConfigComponent viewConfig { get { return (ViewConfigComponent)GetComponent(ConfigComponentsLookup.ViewConfig); } }
+    public bool hasViewConfig { get { return HasComponent(ConfigComponentsLookup.ViewConfig); } }
 
     public void AddViewConfig(IViewConfig newValue) {
-        var index = 7;
+        var index = ConfigComponentsLookup.ViewConfig;
         var component = (ViewConfigComponent)CreateComponent(index, typeof(ViewConfigComponent));
         component.value = newValue;
         AddComponent(index, component);
     }
 
     public void ReplaceViewConfig(IViewConfig newValue) {
-        var index = 7;
+        var index = ConfigComponentsLookup.ViewConfig;
         var component = (ViewConfigComponent)CreateComponent(index, typeof(ViewConfigComponent));
         component.value = newValue;
         ReplaceComponent(index, component);
     }
 
     public void RemoveViewConfig() {
-        RemoveComponent(7);
+        RemoveComponent(ConfigComponentsLookup.ViewConfig);
     }
 }

@@ -14,7 +14,7 @@ public sealed class ConfigMatcher {
             // Built once and reused on later reads. The cast gives access to componentNames, which
             // lets the matcher print group names instead of bare indices.
             if (_matcherAnyThemeConfigListener == null) {
-                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(0);
+                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(ConfigComponentsLookup.AnyThemeConfigListener);
                 matcher.componentNames = ConfigComponentsLookup.componentNames;
                 _matcherAnyThemeConfigListener = matcher;
             }
@@ -28,7 +28,7 @@ public sealed class ConfigMatcher {
     public static IMatcher<ConfigEntity> AppConfig {
         get {
             if (_matcherAppConfig == null) {
-                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(1);
+                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(ConfigComponentsLookup.AppConfig);
                 matcher.componentNames = ConfigComponentsLookup.componentNames;
                 _matcherAppConfig = matcher;
             }
@@ -42,7 +42,7 @@ public sealed class ConfigMatcher {
     public static IMatcher<ConfigEntity> AudioConfig {
         get {
             if (_matcherAudioConfig == null) {
-                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(2);
+                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(ConfigComponentsLookup.AudioConfig);
                 matcher.componentNames = ConfigComponentsLookup.componentNames;
                 _matcherAudioConfig = matcher;
             }
@@ -56,7 +56,7 @@ public sealed class ConfigMatcher {
     public static IMatcher<ConfigEntity> GameConfig {
         get {
             if (_matcherGameConfig == null) {
-                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(3);
+                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(ConfigComponentsLookup.GameConfig);
                 matcher.componentNames = ConfigComponentsLookup.componentNames;
                 _matcherGameConfig = matcher;
             }
@@ -70,7 +70,7 @@ public sealed class ConfigMatcher {
     public static IMatcher<ConfigEntity> SceneConfig {
         get {
             if (_matcherSceneConfig == null) {
-                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(4);
+                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(ConfigComponentsLookup.SceneConfig);
                 matcher.componentNames = ConfigComponentsLookup.componentNames;
                 _matcherSceneConfig = matcher;
             }
@@ -84,7 +84,7 @@ public sealed class ConfigMatcher {
     public static IMatcher<ConfigEntity> ServiceConfig {
         get {
             if (_matcherServiceConfig == null) {
-                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(5);
+                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(ConfigComponentsLookup.ServiceConfig);
                 matcher.componentNames = ConfigComponentsLookup.componentNames;
                 _matcherServiceConfig = matcher;
             }
@@ -98,7 +98,7 @@ public sealed class ConfigMatcher {
     public static IMatcher<ConfigEntity> ThemeConfig {
         get {
             if (_matcherThemeConfig == null) {
-                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(6);
+                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(ConfigComponentsLookup.ThemeConfig);
                 matcher.componentNames = ConfigComponentsLookup.componentNames;
                 _matcherThemeConfig = matcher;
             }
@@ -112,7 +112,7 @@ public sealed class ConfigMatcher {
     public static IMatcher<ConfigEntity> ViewConfig {
         get {
             if (_matcherViewConfig == null) {
-                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(7);
+                var matcher = (Matcher<ConfigEntity>)Matcher<ConfigEntity>.AllOf(ConfigComponentsLookup.ViewConfig);
                 matcher.componentNames = ConfigComponentsLookup.componentNames;
                 _matcherViewConfig = matcher;
             }

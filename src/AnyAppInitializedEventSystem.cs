@@ -3,14 +3,14 @@ public sealed class AnyAppInitializedEventSystem : Entitas.ReactiveSystem<AppEnt
     private readonly System.Collections.Generic.List<AppEntity> _entityBuffer;
     private readonly System.Collections.Generic.List<IAnyAppInitializedListener> _listenerBuffer;
 
-    public AnyAppInitializedEventSystem(Contexts contexts) : base((Entitas.IContext<AppEntity>)contexts.app) {
+    public AnyAppInitializedEventSystem(Contexts contexts) : base(contexts.app) {
         _listeners = contexts.app.GetGroup(AppMatcher.AnyAppInitializedListener);
         _entityBuffer = new System.Collections.Generic.List<AppEntity>();
         _listenerBuffer = new System.Collections.Generic.List<IAnyAppInitializedListener>();
     }
 
     protected override Entitas.ICollector<AppEntity> GetTrigger(Entitas.IContext<AppEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<AppEntity>(context, new Entitas.TriggerOnEvent<AppEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<AppEntity>(AppMatcher.AppInitialized)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(AppMatcher.AppInitialized));
     }
 
     protected override bool Filter(AppEntity entity) {

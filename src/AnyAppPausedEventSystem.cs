@@ -3,14 +3,14 @@ public sealed class AnyAppPausedEventSystem : Entitas.ReactiveSystem<AppEntity> 
     private readonly System.Collections.Generic.List<AppEntity> _entityBuffer;
     private readonly System.Collections.Generic.List<IAnyAppPausedListener> _listenerBuffer;
 
-    public AnyAppPausedEventSystem(Contexts contexts) : base((Entitas.IContext<AppEntity>)contexts.app) {
+    public AnyAppPausedEventSystem(Contexts contexts) : base(contexts.app) {
         _listeners = contexts.app.GetGroup(AppMatcher.AnyAppPausedListener);
         _entityBuffer = new System.Collections.Generic.List<AppEntity>();
         _listenerBuffer = new System.Collections.Generic.List<IAnyAppPausedListener>();
     }
 
     protected override Entitas.ICollector<AppEntity> GetTrigger(Entitas.IContext<AppEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<AppEntity>(context, new Entitas.TriggerOnEvent<AppEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<AppEntity>(AppMatcher.AppPaused)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(AppMatcher.AppPaused));
     }
 
     protected override bool Filter(AppEntity entity) {

@@ -3,14 +3,14 @@ public sealed class AnyAppPausedRemovedEventSystem : Entitas.ReactiveSystem<AppE
     private readonly System.Collections.Generic.List<AppEntity> _entityBuffer;
     private readonly System.Collections.Generic.List<IAnyAppPausedRemovedListener> _listenerBuffer;
 
-    public AnyAppPausedRemovedEventSystem(Contexts contexts) : base((Entitas.IContext<AppEntity>)contexts.app) {
+    public AnyAppPausedRemovedEventSystem(Contexts contexts) : base(contexts.app) {
         _listeners = contexts.app.GetGroup(AppMatcher.AnyAppPausedRemovedListener);
         _entityBuffer = new System.Collections.Generic.List<AppEntity>();
         _listenerBuffer = new System.Collections.Generic.List<IAnyAppPausedRemovedListener>();
     }
 
     protected override Entitas.ICollector<AppEntity> GetTrigger(Entitas.IContext<AppEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<AppEntity>(context, new Entitas.TriggerOnEvent<AppEntity>[]{Entitas.TriggerOnEventMatcherExtension.Removed<AppEntity>(AppMatcher.AppPaused)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Removed(AppMatcher.AppPaused));
     }
 
     protected override bool Filter(AppEntity entity) {

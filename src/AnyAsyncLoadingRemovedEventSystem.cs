@@ -3,14 +3,14 @@ public sealed class AnyAsyncLoadingRemovedEventSystem : Entitas.ReactiveSystem<A
     private readonly System.Collections.Generic.List<AppEntity> _entityBuffer;
     private readonly System.Collections.Generic.List<IAnyAsyncLoadingRemovedListener> _listenerBuffer;
 
-    public AnyAsyncLoadingRemovedEventSystem(Contexts contexts) : base((Entitas.IContext<AppEntity>)contexts.app) {
+    public AnyAsyncLoadingRemovedEventSystem(Contexts contexts) : base(contexts.app) {
         _listeners = contexts.app.GetGroup(AppMatcher.AnyAsyncLoadingRemovedListener);
         _entityBuffer = new System.Collections.Generic.List<AppEntity>();
         _listenerBuffer = new System.Collections.Generic.List<IAnyAsyncLoadingRemovedListener>();
     }
 
     protected override Entitas.ICollector<AppEntity> GetTrigger(Entitas.IContext<AppEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<AppEntity>(context, new Entitas.TriggerOnEvent<AppEntity>[]{Entitas.TriggerOnEventMatcherExtension.Removed<AppEntity>(AppMatcher.AsyncLoading)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Removed(AppMatcher.AsyncLoading));
     }
 
     protected override bool Filter(AppEntity entity) {

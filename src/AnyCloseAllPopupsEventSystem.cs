@@ -3,14 +3,14 @@ public sealed class AnyCloseAllPopupsEventSystem : Entitas.ReactiveSystem<GameEn
     private readonly System.Collections.Generic.List<GameEntity> _entityBuffer;
     private readonly System.Collections.Generic.List<IAnyCloseAllPopupsListener> _listenerBuffer;
 
-    public AnyCloseAllPopupsEventSystem(Contexts contexts) : base((Entitas.IContext<GameEntity>)contexts.game) {
+    public AnyCloseAllPopupsEventSystem(Contexts contexts) : base(contexts.game) {
         _listeners = contexts.game.GetGroup(GameMatcher.AnyCloseAllPopupsListener);
         _entityBuffer = new System.Collections.Generic.List<GameEntity>();
         _listenerBuffer = new System.Collections.Generic.List<IAnyCloseAllPopupsListener>();
     }
 
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.CloseAllPopups)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.CloseAllPopups));
     }
 
     protected override bool Filter(GameEntity entity) {

@@ -3,14 +3,14 @@ public sealed class AnyCurrentLevelEventSystem : Entitas.ReactiveSystem<GameEnti
     private readonly System.Collections.Generic.List<GameEntity> _entityBuffer;
     private readonly System.Collections.Generic.List<IAnyCurrentLevelListener> _listenerBuffer;
 
-    public AnyCurrentLevelEventSystem(Contexts contexts) : base((Entitas.IContext<GameEntity>)contexts.game) {
+    public AnyCurrentLevelEventSystem(Contexts contexts) : base(contexts.game) {
         _listeners = contexts.game.GetGroup(GameMatcher.AnyCurrentLevelListener);
         _entityBuffer = new System.Collections.Generic.List<GameEntity>();
         _listenerBuffer = new System.Collections.Generic.List<IAnyCurrentLevelListener>();
     }
 
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.CurrentLevel)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.CurrentLevel));
     }
 
     protected override bool Filter(GameEntity entity) {

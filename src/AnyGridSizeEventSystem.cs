@@ -33,12 +33,12 @@ public sealed class AnyGridSizeEventSystem : ReactiveSystem<GameEntity>
 
             // Listener entities are copied into a reused buffer, so callbacks may change the
             // listener group mid-loop.
-            foreach (var e in _listeners.GetEntities(_entityBuffer))
+            foreach (var listenerEntity in _listeners.GetEntities(_entityBuffer))
             {
                 _listenerBuffer.Clear();
                 // Copy the listener list first, so a callback that adds or removes listeners
                 // cannot break this loop.
-                _listenerBuffer.AddRange(e.anyGridSizeListener.value);
+                _listenerBuffer.AddRange(listenerEntity.anyGridSizeListener.value);
                 foreach (var listener in _listenerBuffer)
                 {
                     listener.OnAnyGridSize(entity, component.Value);

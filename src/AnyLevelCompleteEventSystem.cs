@@ -3,14 +3,14 @@ public sealed class AnyLevelCompleteEventSystem : Entitas.ReactiveSystem<GameEnt
     private readonly System.Collections.Generic.List<GameEntity> _entityBuffer;
     private readonly System.Collections.Generic.List<IAnyLevelCompleteListener> _listenerBuffer;
 
-    public AnyLevelCompleteEventSystem(Contexts contexts) : base((Entitas.IContext<GameEntity>)contexts.game) {
+    public AnyLevelCompleteEventSystem(Contexts contexts) : base(contexts.game) {
         _listeners = contexts.game.GetGroup(GameMatcher.AnyLevelCompleteListener);
         _entityBuffer = new System.Collections.Generic.List<GameEntity>();
         _listenerBuffer = new System.Collections.Generic.List<IAnyLevelCompleteListener>();
     }
 
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.LevelComplete)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.LevelComplete));
     }
 
     protected override bool Filter(GameEntity entity) {

@@ -3,14 +3,14 @@ public sealed class AnyLevelFailedEventSystem : Entitas.ReactiveSystem<GameEntit
     private readonly System.Collections.Generic.List<GameEntity> _entityBuffer;
     private readonly System.Collections.Generic.List<IAnyLevelFailedListener> _listenerBuffer;
 
-    public AnyLevelFailedEventSystem(Contexts contexts) : base((Entitas.IContext<GameEntity>)contexts.game) {
+    public AnyLevelFailedEventSystem(Contexts contexts) : base(contexts.game) {
         _listeners = contexts.game.GetGroup(GameMatcher.AnyLevelFailedListener);
         _entityBuffer = new System.Collections.Generic.List<GameEntity>();
         _listenerBuffer = new System.Collections.Generic.List<IAnyLevelFailedListener>();
     }
 
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.LevelFailed)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.LevelFailed));
     }
 
     protected override bool Filter(GameEntity entity) {

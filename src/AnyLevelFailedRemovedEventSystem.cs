@@ -3,14 +3,14 @@ public sealed class AnyLevelFailedRemovedEventSystem : Entitas.ReactiveSystem<Ga
     private readonly System.Collections.Generic.List<GameEntity> _entityBuffer;
     private readonly System.Collections.Generic.List<IAnyLevelFailedRemovedListener> _listenerBuffer;
 
-    public AnyLevelFailedRemovedEventSystem(Contexts contexts) : base((Entitas.IContext<GameEntity>)contexts.game) {
+    public AnyLevelFailedRemovedEventSystem(Contexts contexts) : base(contexts.game) {
         _listeners = contexts.game.GetGroup(GameMatcher.AnyLevelFailedRemovedListener);
         _entityBuffer = new System.Collections.Generic.List<GameEntity>();
         _listenerBuffer = new System.Collections.Generic.List<IAnyLevelFailedRemovedListener>();
     }
 
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Removed<GameEntity>(GameMatcher.LevelFailed)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Removed(GameMatcher.LevelFailed));
     }
 
     protected override bool Filter(GameEntity entity) {

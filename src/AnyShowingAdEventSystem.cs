@@ -3,14 +3,14 @@ public sealed class AnyShowingAdEventSystem : Entitas.ReactiveSystem<AppEntity> 
     private readonly System.Collections.Generic.List<AppEntity> _entityBuffer;
     private readonly System.Collections.Generic.List<IAnyShowingAdListener> _listenerBuffer;
 
-    public AnyShowingAdEventSystem(Contexts contexts) : base((Entitas.IContext<AppEntity>)contexts.app) {
+    public AnyShowingAdEventSystem(Contexts contexts) : base(contexts.app) {
         _listeners = contexts.app.GetGroup(AppMatcher.AnyShowingAdListener);
         _entityBuffer = new System.Collections.Generic.List<AppEntity>();
         _listenerBuffer = new System.Collections.Generic.List<IAnyShowingAdListener>();
     }
 
     protected override Entitas.ICollector<AppEntity> GetTrigger(Entitas.IContext<AppEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<AppEntity>(context, new Entitas.TriggerOnEvent<AppEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<AppEntity>(AppMatcher.ShowingAd)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(AppMatcher.ShowingAd));
     }
 
     protected override bool Filter(AppEntity entity) {

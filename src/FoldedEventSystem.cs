@@ -4,12 +4,12 @@
 public sealed class FoldedEventSystem : Entitas.ReactiveSystem<GameEntity> {
     private readonly System.Collections.Generic.List<IFoldedListener> _listenerBuffer;
 
-    public FoldedEventSystem(Contexts contexts) : base((Entitas.IContext<GameEntity>)contexts.game) {
+    public FoldedEventSystem(Contexts contexts) : base(contexts.game) {
         _listenerBuffer = new System.Collections.Generic.List<IFoldedListener>();
     }
 
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.Folded)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.Folded));
     }
 
     protected override bool Filter(GameEntity entity) {

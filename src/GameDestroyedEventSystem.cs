@@ -1,12 +1,12 @@
 public sealed class GameDestroyedEventSystem : Entitas.ReactiveSystem<GameEntity> {
     private readonly System.Collections.Generic.List<IGameDestroyedListener> _listenerBuffer;
 
-    public GameDestroyedEventSystem(Contexts contexts) : base((Entitas.IContext<GameEntity>)contexts.game) {
+    public GameDestroyedEventSystem(Contexts contexts) : base(contexts.game) {
         _listenerBuffer = new System.Collections.Generic.List<IGameDestroyedListener>();
     }
 
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.Destroyed)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.Destroyed));
     }
 
     protected override bool Filter(GameEntity entity) {

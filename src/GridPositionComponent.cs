@@ -4,7 +4,7 @@ using Entitas.CodeGeneration.Attributes;
 /// <summary>
 /// Self event: only this entity's listeners hear of an added or replaced position.
 /// </summary>
-[Event(EventTarget.Self, EventType.Added, 0)]
+[Event(EventTarget.Self)]
 public sealed class GridPositionComponent : IComponent {
 
     /// <summary>

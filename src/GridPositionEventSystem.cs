@@ -5,12 +5,12 @@
 public sealed class GridPositionEventSystem : Entitas.ReactiveSystem<GameEntity> {
     private readonly System.Collections.Generic.List<IGridPositionListener> _listenerBuffer;
 
-    public GridPositionEventSystem(Contexts contexts) : base((Entitas.IContext<GameEntity>)contexts.game) {
+    public GridPositionEventSystem(Contexts contexts) : base(contexts.game) {
         _listenerBuffer = new System.Collections.Generic.List<IGridPositionListener>();
     }
 
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.GridPosition)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.GridPosition));
     }
 
     protected override bool Filter(GameEntity entity) {

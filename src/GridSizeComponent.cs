@@ -5,7 +5,7 @@ using Entitas.CodeGeneration.Attributes;
 /// Only one entity may hold the board size; every Any listener is told when it is set.
 /// </summary>
 [Unique]
-[Event(EventTarget.Any, EventType.Added, 0)]
+[Event(EventTarget.Any)]
 public sealed class GridSizeComponent : IComponent {
 
     public UnityEngine.Vector2Int Value;

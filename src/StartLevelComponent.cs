@@ -5,7 +5,7 @@ using Entitas.CodeGeneration.Attributes;
 /// Any listener is notified when a level-start request is added.
 /// </summary>
 [Input]
-[Event(EventTarget.Any, EventType.Added, 0)]
+[Event(EventTarget.Any)]
 public class StartLevelComponent : IComponent {
 
     public int Value;

@@ -4,12 +4,12 @@
 public sealed class TileCompleteEventSystem : Entitas.ReactiveSystem<GameEntity> {
     private readonly System.Collections.Generic.List<ITileCompleteListener> _listenerBuffer;
 
-    public TileCompleteEventSystem(Contexts contexts) : base((Entitas.IContext<GameEntity>)contexts.game) {
+    public TileCompleteEventSystem(Contexts contexts) : base(contexts.game) {
         _listenerBuffer = new System.Collections.Generic.List<ITileCompleteListener>();
     }
 
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.TileComplete)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.TileComplete));
     }
 
     protected override bool Filter(GameEntity entity) {

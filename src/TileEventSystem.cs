@@ -4,12 +4,12 @@
 public sealed class TileEventSystem : Entitas.ReactiveSystem<GameEntity> {
     private readonly System.Collections.Generic.List<ITileListener> _listenerBuffer;
 
-    public TileEventSystem(Contexts contexts) : base((Entitas.IContext<GameEntity>)contexts.game) {
+    public TileEventSystem(Contexts contexts) : base(contexts.game) {
         _listenerBuffer = new System.Collections.Generic.List<ITileListener>();
     }
 
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.Tile)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.Tile));
     }
 
     protected override bool Filter(GameEntity entity) {

@@ -4,12 +4,12 @@
 public sealed class TileFilledEventSystem : Entitas.ReactiveSystem<GameEntity> {
     private readonly System.Collections.Generic.List<ITileFilledListener> _listenerBuffer;
 
-    public TileFilledEventSystem(Contexts contexts) : base((Entitas.IContext<GameEntity>)contexts.game) {
+    public TileFilledEventSystem(Contexts contexts) : base(contexts.game) {
         _listenerBuffer = new System.Collections.Generic.List<ITileFilledListener>();
     }
 
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.TileFilled)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.TileFilled));
     }
 
     protected override bool Filter(GameEntity entity) {

@@ -5,12 +5,12 @@
 public sealed class TileHintIndexEventSystem : Entitas.ReactiveSystem<GameEntity> {
     private readonly System.Collections.Generic.List<ITileHintIndexListener> _listenerBuffer;
 
-    public TileHintIndexEventSystem(Contexts contexts) : base((Entitas.IContext<GameEntity>)contexts.game) {
+    public TileHintIndexEventSystem(Contexts contexts) : base(contexts.game) {
         _listenerBuffer = new System.Collections.Generic.List<ITileHintIndexListener>();
     }
 
     protected override Entitas.ICollector<GameEntity> GetTrigger(Entitas.IContext<GameEntity> context) {
-        return Entitas.CollectorContextExtension.CreateCollector<GameEntity>(context, new Entitas.TriggerOnEvent<GameEntity>[]{Entitas.TriggerOnEventMatcherExtension.Added<GameEntity>(GameMatcher.TileHintIndex)});
+        return Entitas.CollectorContextExtension.CreateCollector(context, Entitas.TriggerOnEventMatcherExtension.Added(GameMatcher.TileHintIndex));
     }
 
     protected override bool Filter(GameEntity entity) {

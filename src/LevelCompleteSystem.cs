@@ -45,7 +45,7 @@ public class LevelCompleteSystem : ReactiveSystem<GameEntity>
         _tileEntities.GetEntities(_tileEntityBuffer);
 
         // Another fold may still be running, or a tile may still be empty.
-        if (_foldingEntities.count > 0 || _tileEntityBuffer.Any(entity => entity.hasTileFilled == false))
+        if (_foldingEntities.count > 0 || _tileEntityBuffer.Any(entity => !entity.hasTileFilled))
             return;
 
         _contexts.game.isLevelComplete = true;
